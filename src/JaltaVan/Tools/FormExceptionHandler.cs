@@ -195,7 +195,7 @@ namespace JaltaVan.Tools
                 Bitmap image;
                 Graphics graphics;
                 StreamWriter writer;
-                JaltaVan.Tools.SharpZipLib.Zip.FastZip zip;
+                ICSharpCode.SharpZipLib.Zip.FastZip zip;
                 this.exception = value;
                 // The whole ERROR folder is wiped and recreated, so it and the zip only ever hold
                 // the latest report.
@@ -249,7 +249,7 @@ namespace JaltaVan.Tools
                 }
                 try
                 {
-                    zip = new JaltaVan.Tools.SharpZipLib.Zip.FastZip();
+                    zip = new ICSharpCode.SharpZipLib.Zip.FastZip();
                     // The zip is written to the startup folder, outside the folder it packs, so it
                     // never contains itself.
                     zip.CreateZip(Path.Combine(Application.StartupPath, "ERROR.zip"), info.FullName, true, "");

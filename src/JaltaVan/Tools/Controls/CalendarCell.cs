@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+
+namespace JaltaVan.Tools.Controls
+{
+    /// <summary>
+    /// A grid cell holding a DateTime, shown as a short date and edited with CalendarEditingControl.
+    /// </summary>
+    public class CalendarCell : DataGridViewTextBoxCell
+    {
+        /// <summary>
+        /// Creates a cell showing short dates.
+        /// </summary>
+        public CalendarCell()
+        {
+            this.Style.Format = "d";
+        }
+
+        /// <summary>
+        /// Hands the cell's date (today when it has none) to the editing control.
+        /// </summary>
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            CalendarEditingControl control = this.DataGridView.EditingControl as CalendarEditingControl;
+            object value = this.GetValue(rowIndex);
+            control.Value = value is DateTime ? (DateTime)value : DateTime.Now;
+        }
+
+        /// <summary>
+        /// The control that edits the cell.
+        /// </summary>
+        public override Type EditType
+        {
+            get { return typeof(CalendarEditingControl); }
+        }
+
+        /// <summary>
+        /// The cell's value is a DateTime.
+        /// </summary>
+        public override Type ValueType
+        {
+            get { return typeof(DateTime); }
+        }
+
+        /// <summary>
+        /// A new row's date is empty until it is picked.
+        /// </summary>
+        public override object DefaultNewRowValue
+        {
+            get { return null; }
+        }
+    }
+}

@@ -17,11 +17,16 @@ namespace JaltaVan.Tools.Controls
         }
 
         /// <summary>
-        /// Hands the cell's date (today when it has none) to the editing control.
+        /// Hands the cell's date (today when it has none) to the editing control. Mono's text box
+        /// cell would swap in its own text box here (its grid sets the control up itself), so the
+        /// base is called on .NET only.
         /// </summary>
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            }
             CalendarEditingControl control = this.DataGridView.EditingControl as CalendarEditingControl;
             object value = this.GetValue(rowIndex);
             control.Value = value is DateTime ? (DateTime)value : DateTime.Now;
@@ -41,14 +46,6 @@ namespace JaltaVan.Tools.Controls
         public override Type ValueType
         {
             get { return typeof(DateTime); }
-        }
-
-        /// <summary>
-        /// A new row's date is empty until it is picked.
-        /// </summary>
-        public override object DefaultNewRowValue
-        {
-            get { return null; }
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 
 namespace JaltaVan.Tools.Controls
@@ -14,22 +13,6 @@ namespace JaltaVan.Tools.Controls
         public CalendarColumn()
             : base(new CalendarCell())
         {
-        }
-
-        /// <summary>
-        /// The template of the column's cells; only a CalendarCell is accepted.
-        /// </summary>
-        public override DataGridViewCell CellTemplate
-        {
-            get { return base.CellTemplate; }
-            set
-            {
-                if (value != null && !(value is CalendarCell))
-                {
-                    throw new InvalidCastException("The cell template of a CalendarColumn must be a CalendarCell.");
-                }
-                base.CellTemplate = value;
-            }
         }
     }
 }

@@ -1,7 +1,5 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace JaltaVan.Tools.Controls
@@ -19,49 +17,26 @@ namespace JaltaVan.Tools.Controls
         {
             /// <summary>A green arrow: the usual command.</summary>
             Arrow,
-            /// <summary>A shield: the command does something beyond this program.</summary>
+            /// <summary>A shield: the command reaches beyond this program.</summary>
             Shield
         }
 
         private string description = string.Empty;
         private DisplayStyle style = DisplayStyle.Arrow;
         private bool hot;
-        private bool pressed;
 
-        /// <summary>
-        /// Creates a command link with an arrow.
-        /// </summary>
-        public CommandLink()
-        {
-            this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
-        }
-
-        /// <summary>
-        /// The smaller text drawn under the Text.
-        /// </summary>
-        [DefaultValue("")]
+        /// <summary>The smaller text drawn under the Text.</summary>
         public string Description
         {
             get { return this.description; }
-            set
-            {
-                this.description = value ?? string.Empty;
-                this.Invalidate();
-            }
+            set { this.description = value ?? string.Empty; this.Invalidate(); }
         }
 
-        /// <summary>
-        /// The glyph drawn at the left.
-        /// </summary>
-        [DefaultValue(DisplayStyle.Arrow)]
+        /// <summary>The glyph drawn at the left.</summary>
         public DisplayStyle Style
         {
             get { return this.style; }
-            set
-            {
-                this.style = value;
-                this.Invalidate();
-            }
+            set { this.style = value; this.Invalidate(); }
         }
 
         /// <summary>
@@ -70,98 +45,42 @@ namespace JaltaVan.Tools.Controls
         /// </summary>
         protected override void OnHandleCreated(EventArgs e)
         {
-            this.SetStyle(ControlStyles.UserPaint | ControlStyles.UserMouse, true);
+            this.SetStyle(ControlStyles.UserPaint | ControlStyles.UserMouse | ControlStyles.OptimizedDoubleBuffer, true);
             base.OnHandleCreated(e);
         }
 
-        /// <summary>
-        /// Draws the frame, the glyph, the Text and the Description.
-        /// </summary>
+        /// <summary>Draws the frame when hot or focused, the glyph, the Text and the Description.</summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            Rectangle bounds = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
             g.Clear(this.BackColor);
-            g.SmoothingMode = SmoothingMode.AntiAlias;
-            if (this.Enabled && (this.hot || this.pressed || this.Focused))
+            if (this.Enabled && (this.hot || this.Focused))
             {
-                Color fill = this.pressed ? Color.FromArgb(204, 228, 247) : this.hot ? Color.FromArgb(229, 241, 251) : this.BackColor;
-                using (GraphicsPath path = RoundedRectangle(bounds, 3))
-                using (Brush brush = new SolidBrush(fill))
-                using (Pen pen = new Pen(Color.FromArgb(112, 192, 231)))
-                {
-                    g.FillPath(brush, path);
-                    g.DrawPath(pen, path);
-                }
+                Rectangle frame = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
+                g.FillRectangle(this.hot ? Brushes.AliceBlue : SystemBrushes.Window, frame);
+                g.DrawRectangle(Pens.LightSkyBlue, frame);
             }
-            this.DrawGlyph(g, new Rectangle(10, 12, 16, 16));
-
-            Color color = this.Enabled ? this.ForeColor : SystemColors.GrayText;
-            TextFormatFlags flags = TextFormatFlags.Left | TextFormatFlags.WordBreak | TextFormatFlags.EndEllipsis;
-            int x = 32;
-            using (Font bold = new Font(this.Font.FontFamily, this.Font.Size + 3, FontStyle.Bold))
-            {
-                Size size = TextRenderer.MeasureText(g, this.Text, bold, new Size(this.Width - x - 8, int.MaxValue), flags);
-                TextRenderer.DrawText(g, this.Text, bold, new Rectangle(x, 10, this.Width - x - 8, size.Height), color, flags);
-                TextRenderer.DrawText(g, this.description, this.Font,
-                    new Rectangle(x, 14 + size.Height, this.Width - x - 8, this.Height - 18 - size.Height), color, flags);
-            }
-            if (this.Focused && this.ShowFocusCues)
-            {
-                ControlPaint.DrawFocusRectangle(g, Rectangle.Inflate(bounds, -3, -3));
-            }
-        }
-
-        private void DrawGlyph(Graphics g, Rectangle r)
-        {
+            g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             if (this.style == DisplayStyle.Shield)
             {
-                PointF[] shield =
-                {
-                    new PointF(r.Left + r.Width / 2f, r.Top), new PointF(r.Right, r.Top + 3),
-                    new PointF(r.Right - 1, r.Top + 10), new PointF(r.Left + r.Width / 2f, r.Bottom),
-                    new PointF(r.Left + 1, r.Top + 10), new PointF(r.Left, r.Top + 3)
-                };
-                using (GraphicsPath path = new GraphicsPath())
-                {
-                    path.AddPolygon(shield);
-                    g.FillPath(Brushes.RoyalBlue, path);
-                    Region clip = g.Clip;
-                    g.SetClip(path, CombineMode.Intersect);
-                    float midX = r.Left + r.Width / 2f, midY = r.Top + r.Height / 2f;
-                    g.FillRectangle(Brushes.Gold, midX, r.Top, r.Width / 2f, r.Height / 2f);
-                    g.FillRectangle(Brushes.Gold, r.Left, midY, r.Width / 2f, r.Height / 2f);
-                    g.Clip = clip;
-                    g.DrawPath(Pens.DimGray, path);
-                }
+                g.FillPolygon(Brushes.RoyalBlue, new[] { new Point(18, 12), new Point(26, 15), new Point(25, 22), new Point(18, 28), new Point(11, 22), new Point(10, 15) });
+                g.FillPolygon(Brushes.Gold, new[] { new Point(18, 12), new Point(26, 15), new Point(25, 20), new Point(18, 20) });
+                g.FillPolygon(Brushes.Gold, new[] { new Point(18, 20), new Point(18, 28), new Point(11, 22), new Point(10, 20) });
             }
             else
             {
-                PointF[] arrow =
-                {
-                    new PointF(r.Left + 1, r.Top + 6), new PointF(r.Left + 8, r.Top + 6),
-                    new PointF(r.Left + 8, r.Top + 2), new PointF(r.Right - 1, r.Top + 8),
-                    new PointF(r.Left + 8, r.Bottom - 2), new PointF(r.Left + 8, r.Bottom - 6),
-                    new PointF(r.Left + 1, r.Bottom - 6)
-                };
-                Color green = this.Enabled ? (this.hot ? Color.FromArgb(0, 160, 60) : Color.FromArgb(0, 130, 50)) : SystemColors.GrayText;
-                using (Brush brush = new SolidBrush(green))
-                {
-                    g.FillPolygon(brush, arrow);
-                }
+                g.FillPolygon(this.Enabled ? Brushes.SeaGreen : SystemBrushes.GrayText, new[] { new Point(11, 17), new Point(18, 17),
+                    new Point(18, 13), new Point(25, 20), new Point(18, 27), new Point(18, 23), new Point(11, 23) });
             }
-        }
-
-        private static GraphicsPath RoundedRectangle(Rectangle r, int radius)
-        {
-            GraphicsPath path = new GraphicsPath();
-            int d = radius * 2;
-            path.AddArc(r.Left, r.Top, d, d, 180, 90);
-            path.AddArc(r.Right - d, r.Top, d, d, 270, 90);
-            path.AddArc(r.Right - d, r.Bottom - d, d, d, 0, 90);
-            path.AddArc(r.Left, r.Bottom - d, d, d, 90, 90);
-            path.CloseFigure();
-            return path;
+            Color color = this.Enabled ? this.ForeColor : SystemColors.GrayText;
+            TextFormatFlags flags = TextFormatFlags.WordBreak | TextFormatFlags.EndEllipsis;
+            int width = this.Width - 40;
+            using (Font bold = new Font(this.Font.FontFamily, this.Font.Size + 3, FontStyle.Bold))
+            {
+                int height = TextRenderer.MeasureText(g, this.Text, bold, new Size(width, int.MaxValue), flags).Height;
+                TextRenderer.DrawText(g, this.Text, bold, new Rectangle(32, 10, width, height), color, flags);
+                TextRenderer.DrawText(g, this.description, this.Font, new Rectangle(32, 14 + height, width, this.Height - 18 - height), color, flags);
+            }
         }
 
         /// <summary>Highlights the button under the mouse.</summary>
@@ -176,25 +95,8 @@ namespace JaltaVan.Tools.Controls
         protected override void OnMouseLeave(EventArgs e)
         {
             this.hot = false;
-            this.pressed = false;
             this.Invalidate();
             base.OnMouseLeave(e);
-        }
-
-        /// <summary>Shows the button pressed.</summary>
-        protected override void OnMouseDown(MouseEventArgs e)
-        {
-            this.pressed = e.Button == MouseButtons.Left;
-            this.Invalidate();
-            base.OnMouseDown(e);
-        }
-
-        /// <summary>Shows the button released.</summary>
-        protected override void OnMouseUp(MouseEventArgs e)
-        {
-            this.pressed = false;
-            this.Invalidate();
-            base.OnMouseUp(e);
         }
     }
 }

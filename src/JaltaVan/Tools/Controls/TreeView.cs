@@ -4,8 +4,8 @@ namespace JaltaVan.Tools.Controls
 {
     /// <summary>
     /// The tree used by the navigation panes and the item tabs. The main window only uses the
-    /// members of the Windows Forms tree; this class keeps the designer's type and paints
-    /// double-buffered so that refilling a tree does not flicker.
+    /// members of the Windows Forms tree; this class keeps the designer's type and asks for
+    /// double-buffered painting so that refilling a tree does not flicker where the toolkit draws it.
     /// </summary>
     public class TreeView : System.Windows.Forms.TreeView
     {

@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -13,9 +12,7 @@ namespace JaltaVan.Tools.Controls.ImageComboBox
         private ImageList imageList;
         private int indent;
 
-        /// <summary>
-        /// Creates an owner-drawn combo box.
-        /// </summary>
+        /// <summary>Creates an owner-drawn combo box.</summary>
         public ImageComboBox()
         {
             this.DrawMode = DrawMode.OwnerDrawFixed;
@@ -25,29 +22,17 @@ namespace JaltaVan.Tools.Controls.ImageComboBox
         /// The images drawn in front of the items: item n shows image n, an item without an image
         /// shows its text only.
         /// </summary>
-        [DefaultValue(null)]
         public ImageList ImageList
         {
             get { return this.imageList; }
-            set
-            {
-                this.imageList = value;
-                this.Invalidate();
-            }
+            set { this.imageList = value; this.Invalidate(); }
         }
 
-        /// <summary>
-        /// Pixels left blank before each item's image.
-        /// </summary>
-        [DefaultValue(0)]
+        /// <summary>Pixels left blank before each item's image.</summary>
         public int Indent
         {
             get { return this.indent; }
-            set
-            {
-                this.indent = value;
-                this.Invalidate();
-            }
+            set { this.indent = value; this.Invalidate(); }
         }
 
         /// <summary>
@@ -61,12 +46,9 @@ namespace JaltaVan.Tools.Controls.ImageComboBox
                 int x = e.Bounds.Left + this.indent;
                 if (this.imageList != null && e.Index < this.imageList.Images.Count)
                 {
-                    Size size = this.imageList.ImageSize;
-                    int height = System.Math.Min(size.Height, e.Bounds.Height);
-                    int width = size.Width * height / size.Height;
-                    e.Graphics.DrawImage(this.imageList.Images[e.Index],
-                        new Rectangle(x, e.Bounds.Top + (e.Bounds.Height - height) / 2, width, height));
-                    x += width + 2;
+                    int side = System.Math.Min(this.imageList.ImageSize.Height, e.Bounds.Height);
+                    e.Graphics.DrawImage(this.imageList.Images[e.Index], x, e.Bounds.Top + (e.Bounds.Height - side) / 2, side, side);
+                    x += side + 2;
                 }
                 Rectangle text = new Rectangle(x, e.Bounds.Top, e.Bounds.Right - x, e.Bounds.Height);
                 TextRenderer.DrawText(e.Graphics, this.GetItemText(this.Items[e.Index]), e.Font, text, e.ForeColor,

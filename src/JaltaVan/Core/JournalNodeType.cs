@@ -23,6 +23,7 @@ namespace JaltaVan.Core
         InputType,
         Gender,
         Relationship,
-        Status
+        Status,
+        Mood
     }
 }

@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using JaltaVan.Core;
-using JaltaVan.Data;
 using JaltaVan.Tools;
-using JaltaVan.Tools.Data;
-using JaltaVan.Tools.Encryption;
 
 namespace JaltaVan
 {

@@ -5,9 +5,7 @@ using System.Diagnostics;
 using System.Drawing;
 
 using JaltaVan.Core;
-using JaltaVan.Data;
 using JaltaVan.Tools;
-using JaltaVan.Tools.Data;
 using JaltaVan.Tools.Windows;
 
 namespace JaltaVan

@@ -1,0 +1,1095 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+using JaltaVan.Core;
+
+namespace JaltaVan
+{
+    /// <summary>
+    /// Members of the areas that are not done yet; each area's work moves its members out, and
+    /// this file goes when it is empty.
+    /// </summary>
+    public partial class FormMain : Form
+    {
+        public void AddAttachmentDlg(string directory, string filter)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AddAttachmentFromCollectionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void addEntryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void addPersonToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void addPlaceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void addStoryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void ApplyEntryChangesButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentApplyToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentCancelToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentCloseToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentDeleteToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentEditToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentHelpToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentOpenFileToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentOpenFolderToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentPlaceComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentPlaceEditButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentPropertiesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentReloadButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentSecureCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentsOrganizePrimaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentsOrganizeSecondaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void AttachmentsRefreshButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Attachment AttachmentToEdit(string id)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void BackupOnComputerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void BackupSettingsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void BackupTimer_Tick(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void backupToCDToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void BackupToToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void BackupWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void BackupWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void BackupWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void buttonEntryEditMoods_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void buttonSearchJournal_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void buttonStoryEntryDown_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void buttonStoryEntryUp_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void CancelEntryEditButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void CancelPlace()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void checkBoxEntrySecure_CheckedChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void checkBoxSearchLimitDates_CheckedChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void ClosePlace(bool force)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void comboBoxOrganizeEntries_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void comboBoxOrganizeEntriesSecondary_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void contextMenuStripAttachment_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void contextMenuStripEntryTree_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void contextMenuStripPerson_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void contextMenuStripPlace_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void contextMenuStripStories_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void createToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void DeleteEntryButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void deleteEntryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void deletePersonToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void DeletePlace(string id)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void deletePlaceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void deleteStoryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void diagrammingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void EditEntryButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void EditPlace()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void EntriesMonthCalendar_DateSelected(object sender, System.Windows.Forms.DateRangeEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void EntriesMonthCalendar_MouseDown_1(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void EntryCalendarContextMenuStrip_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void EntryCloseToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void EntryHelpButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void EntryMoodsImageComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void EntryPlaceComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void EntryPlaceEditButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void EntryPropertiesButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void entryPropertiesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void EntryReloadButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void EntryStoryComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void EntryStoryNextButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void EntryStoryOpenButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void EntryStoryPreviousButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Entry EntryToEdit(string id)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void excelToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void exportToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void firstEntryToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void FullScreenToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void hTMLToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void importToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void inkToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void journalPropertiesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void JournalReloadButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void lastEntryToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void NewAttachmentDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void NewAttachmentToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void newCategoryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void newEntryOnThisDateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void newEntryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void newPageToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void newPersonToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void newPlaceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void newStoryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void newSubCategoryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void newToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void nextEntryToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void nextViewedEntryToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void OpenAttachmentFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void OpenAttachmentLocationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void OpenAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void openEntryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void OpenPlace(string id)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PagesOrganizePrimaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PagesOrganizeSecondaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PeopleOrganizePrimaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PeopleOrganizeSecondaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonApplyToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonCancelToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonChoosePictureButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonCloseToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonDeleteToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonEditNameButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonEditToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonHelpToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaAddButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaAudioDeleteToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaAudioPlayToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaImageCopyToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaImageDeleteToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaPanToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaTreeView_NodeMouseDoubleClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaVideoDeleteToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaVideoPlayToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaZoomIn100ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaZoomIn150ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaZoomIn200ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaZoomIn25toolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaZoomIn50ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaZoomIn75ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaZoomInFitAllToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaZoomInFitHeightToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaZoomInFitWidthToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaZoomInToolStripSplitButton_ButtonClick(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaZoomOutToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonMediaZoomToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonNameTextBox_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonPictureBox_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonPictureBox_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonPlaceComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonPlaceEditButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonReloadButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonRemovePictureButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PersonSecureCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Person PersonToEdit(string id)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PlaceReloadButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<JournalNodeType> PlacesOrganization
+        {
+            get { throw new NotImplementedException(); }
+        }
+
+        private void PlacesOrganizePrimaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PlacesOrganizeSecondaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Place PlaceToEdit(string id)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void plainTextToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void powerPointToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void previousEntryToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void previousViewedEntryToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void RefreshAttachments()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void removeAndDeleteAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void removeAndDeleteEntryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void removeAndDeletePersonToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void removeAndDeletePlaceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void removeAndDeleteStoryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void removeAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void removeCategoryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void richTextToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void SaveAttachmentAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SavePlace()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void scanToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void SearchAllCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void SearchDateTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void SearchHelpButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void SearchStopButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void SearchTextBox_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void SearchWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void SearchWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void SearchWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void startNewEntryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void StoriesOrganizePrimaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void StoriesOrganizeSecondaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void StoryApplyToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void StoryCancelToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void StoryCloseToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void StoryDeleteToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void StoryEditToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void StoryEntriesTreeView_NodeMouseClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void StoryHelpToolStripButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void StoryReloadButton_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void StorySecureCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Story StoryToEdit(string id)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void syncToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void toolStripMenuItemNewPlace_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void toolStripMenuItemNewSubplace_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void toolStripMenuItemPersonNew_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void toolStripMenuItemPersonOpen_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void toolStripMenuItemViewPlace_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TreeView_AfterLabelEdit(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TreeView_BeforeLabelEdit(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TreeView_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TreeView_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TreeView_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TreeView_Enter(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TreeView_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TreeView_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TreeView_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TreeView_NodeMouseDoubleClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TreeViewCategories_BeforeCheck(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void TreeViewRenameNode_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void UpdateAttachmentPlace(string id, string placeID, bool updateOthers)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void UpdateEntryPlace(string id, string placeID, bool updateOthers)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void UpdatePlacePicture(string id, string pictureID, bool updateOthers)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void videoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void viewToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void voiceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void wordToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -651,6 +651,10 @@ namespace JaltaVan.Tools
 	public class ErrorFrame
 	{
         public readonly StackFrame Base;
+        /// <summary>
+        /// The name given to a frame of a runtime wrapper, which has no method (as on Mono).
+        /// </summary>
+        private const string WrapperFrame = "(wrapper)";
 		public ErrorFrame(StackFrame frame)
 		{
 			this.Base=frame;
@@ -673,14 +677,14 @@ namespace JaltaVan.Tools
 		{
 			get
 			{
-				return this.Base.GetMethod().Name;
+				return this.Base.GetMethod() == null ? WrapperFrame : this.Base.GetMethod().Name;
 			}
 		}
 		public string MethodSignature
 		{
 			get
 			{
-				return this.Base.GetMethod().ToString();
+				return this.Base.GetMethod() == null ? WrapperFrame : this.Base.GetMethod().ToString();
 			}
 		}
 		public string FullMethodSignature
@@ -694,7 +698,7 @@ namespace JaltaVan.Tools
 		{
 			get
 			{
-				return this.Base.GetMethod().ReflectedType.FullName;
+				return this.Base.GetMethod() == null ? WrapperFrame : this.Base.GetMethod().ReflectedType.FullName;
 			}		
 		}
 		/// <summary>

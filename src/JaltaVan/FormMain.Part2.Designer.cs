@@ -52,6 +52,7 @@ namespace JaltaVan
             this.showHelpMainMenu.Size = new System.Drawing.Size(152, 22);
             this.showHelpMainMenu.Text = "Show Help";
             this.showHelpMainMenu.Click += new System.EventHandler(this.showHelpToolStripMenuItem_Click);
+            this.helpToolStripMenuItem1.Click += new System.EventHandler(this.showHelpToolStripMenuItem_Click);
 
             this.aboutMainMenu.Name = "aboutMainMenu";
             this.aboutMainMenu.Size = new System.Drawing.Size(152, 22);

@@ -1091,5 +1091,80 @@ namespace JaltaVan
         {
             throw new NotImplementedException();
         }
+
+        public void OpenEntry(string id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void OpenStory(string id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void OpenPerson(string id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void OpenAttachment(string id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void CloseEntry(bool force)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void CloseStory(bool force)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void ClosePerson(bool force)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void CloseAttachment(bool force)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void FillEntries()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void FillPages()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void FillStories()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void FillPeople()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void FillAttachments()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void FillCategoryTree(System.Windows.Forms.TreeView tree, IDCollection checkedIDs)
+        {
+            throw new NotImplementedException();
+        }
+
+        public IDCollection CheckedCategoryIDs(System.Windows.Forms.TreeView tree)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

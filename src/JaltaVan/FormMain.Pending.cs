@@ -37,11 +37,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void addStoryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void ApplyEntryChangesButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -182,16 +177,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void buttonStoryEntryDown_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void buttonStoryEntryUp_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void CancelEntryEditButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -252,11 +237,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void contextMenuStripStories_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void createToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -283,11 +263,6 @@ namespace JaltaVan
         }
 
         private void deletePlaceToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void deleteStoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -477,17 +452,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void newStoryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void newSubCategoryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void newToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -812,11 +777,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void removeAndDeleteStoryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void removeAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -917,56 +877,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void StoryApplyToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoryCancelToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoryCloseToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoryDeleteToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoryEditToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoryEntriesTreeView_NodeMouseClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoryHelpToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoryReloadButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StorySecureCheckBox_CheckedChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public Story StoryToEdit(string id)
-        {
-            throw new NotImplementedException();
-        }
-
         private void syncToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -1047,11 +957,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void TreeViewCategories_BeforeCheck(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void TreeViewRenameNode_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -1077,11 +982,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void viewToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void voiceToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -1097,11 +997,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void OpenStory(string id)
-        {
-            throw new NotImplementedException();
-        }
-
         public void OpenPerson(string id)
         {
             throw new NotImplementedException();
@@ -1113,11 +1008,6 @@ namespace JaltaVan
         }
 
         public void CloseEntry(bool force)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void CloseStory(bool force)
         {
             throw new NotImplementedException();
         }

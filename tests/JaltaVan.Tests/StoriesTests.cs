@@ -51,6 +51,7 @@ namespace JaltaVan.Tests
                 Assert.Empty(journal.Stories);
                 Assert.Equal(3, journal.Entries.Count);
                 Assert.Equal(0, storyEntries.Nodes.Count);
+                journal.Save();
                 form.Close();
             }
         }

@@ -112,16 +112,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void AttachmentsOrganizePrimaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentsOrganizeSecondaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void AttachmentsRefreshButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -217,21 +207,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void comboBoxOrganizeEntries_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void comboBoxOrganizeEntriesSecondary_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void contextMenuStripAttachment_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             throw new NotImplementedException();
@@ -253,11 +228,6 @@ namespace JaltaVan
         }
 
         private void contextMenuStripStories_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void createToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -422,16 +392,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void journalPropertiesToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void JournalReloadButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void lastEntryToolStripButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -443,11 +403,6 @@ namespace JaltaVan
         }
 
         private void NewAttachmentToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void newCategoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -478,11 +433,6 @@ namespace JaltaVan
         }
 
         private void newStoryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void newSubCategoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -523,31 +473,6 @@ namespace JaltaVan
         }
 
         public void OpenPlace(string id)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void openToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PagesOrganizePrimaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PagesOrganizeSecondaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PeopleOrganizePrimaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PeopleOrganizeSecondaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -747,21 +672,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public List<JournalNodeType> PlacesOrganization
-        {
-            get { throw new NotImplementedException(); }
-        }
-
-        private void PlacesOrganizePrimaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PlacesOrganizeSecondaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         public Place PlaceToEdit(string id)
         {
             throw new NotImplementedException();
@@ -822,17 +732,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void removeCategoryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void richTextToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -843,11 +743,6 @@ namespace JaltaVan
         }
 
         public void SavePlace()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -897,22 +792,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void startNewEntryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoriesOrganizePrimaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoriesOrganizeSecondaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -997,62 +877,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void TreeView_AfterLabelEdit(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void TreeView_BeforeLabelEdit(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void TreeView_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void TreeView_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void TreeView_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void TreeView_Enter(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void TreeView_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void TreeView_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void TreeView_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void TreeView_NodeMouseDoubleClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void TreeViewCategories_BeforeCheck(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void TreeViewRenameNode_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -1128,41 +953,6 @@ namespace JaltaVan
         }
 
         public void CloseAttachment(bool force)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void FillEntries()
-        {
-            throw new NotImplementedException();
-        }
-
-        public void FillPages()
-        {
-            throw new NotImplementedException();
-        }
-
-        public void FillStories()
-        {
-            throw new NotImplementedException();
-        }
-
-        public void FillPeople()
-        {
-            throw new NotImplementedException();
-        }
-
-        public void FillAttachments()
-        {
-            throw new NotImplementedException();
-        }
-
-        public void FillCategoryTree(System.Windows.Forms.TreeView tree, IDCollection checkedIDs)
-        {
-            throw new NotImplementedException();
-        }
-
-        public IDCollection CheckedCategoryIDs(System.Windows.Forms.TreeView tree)
         {
             throw new NotImplementedException();
         }

@@ -277,10 +277,6 @@ namespace JaltaVan
         /// </summary>
         private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!MainJournal.Loaded)
-            {
-                return;
-            }
             JournalSettings settings = new JournalSettings();
             settings.Password = MainJournal.Password ?? string.Empty;
             settings.ProtectByDefault = MainJournal.ProtectByDefault;

@@ -28,7 +28,7 @@ namespace JaltaVan.Tools.Dialog
             label.SetBounds(10, 10, 340, 20);
 
             ValueTextBox.Text = value ?? string.Empty;
-            ValueTextBox.UseSystemPasswordChar = password;
+            ValueTextBox.PasswordChar = password ? '*' : '\0';
             ValueTextBox.Multiline = multiline;
             ValueTextBox.ScrollBars = multiline ? ScrollBars.Vertical : ScrollBars.None;
             ValueTextBox.SetBounds(10, 35, 340, multiline ? 125 : 20);

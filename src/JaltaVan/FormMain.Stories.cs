@@ -137,7 +137,7 @@ namespace JaltaVan
         /// </summary>
         public void CancelStory()
         {
-            if (StoryStatus == StatusType.New)
+            if (MainStory != null && !MainJournal.Stories.Contains(MainStory))
             {
                 CloseStory(true);
             }
@@ -168,13 +168,13 @@ namespace JaltaVan
         }
 
         /// <summary>
-        /// True while the story is being edited or is new.
+        /// True while the story is being edited.
         /// </summary>
         public bool StoryEditing
         {
             get
             {
-                return StoryStatus == StatusType.Editing || StoryStatus == StatusType.New;
+                return StoryStatus == StatusType.Editing;
             }
         }
 
@@ -202,7 +202,7 @@ namespace JaltaVan
             StoryMoveEntryUpButton.Enabled = StoryMoveEntryDownButton.Enabled = editing;
             StoryApplyToolStripButton.Enabled = StoryCancelToolStripButton.Enabled = editing;
             StoryEditToolStripButton.Enabled = status == StatusType.Viewing;
-            StoryDeleteToolStripButton.Enabled = loaded && status != StatusType.New;
+            StoryDeleteToolStripButton.Enabled = loaded && MainJournal.Stories.Contains(MainStory);
             StoryCloseToolStripButton.Enabled = StoryReloadButton.Enabled = loaded;
             StoryNewToolStripButton.Enabled = MainJournal.Loaded;
         }
@@ -275,7 +275,7 @@ namespace JaltaVan
             {
                 MainStory = MainJournal.Stories.New;
                 MainStory.Name = "New Story";
-                ShowStory(StatusType.New);
+                ShowStory(StatusType.Editing);
                 JournalItemTabControl.SelectedTab = StoryTabPage;
                 StoryTitleTextBox.Focus();
                 StoryTitleTextBox.SelectAll();
@@ -312,7 +312,7 @@ namespace JaltaVan
         /// </summary>
         private void StoryReloadButton_Click(object sender, EventArgs e)
         {
-            if (StoryStatus == StatusType.New)
+            if (MainStory != null && !MainJournal.Stories.Contains(MainStory))
             {
                 CloseStory(false);
             }

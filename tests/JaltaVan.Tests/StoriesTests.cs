@@ -29,7 +29,8 @@ namespace JaltaVan.Tests
                 System.Windows.Forms.TreeView storyEntries = TestUi.Field<System.Windows.Forms.TreeView>(form, "StoryEntriesTreeView");
                 foreach (Entry entry in entries)
                 {
-                    storyEntries.Nodes.Add(entry.Node);
+                    DragEventArgs drop = new DragEventArgs(new DataObject(entry.Node), 0, 0, 0, DragDropEffects.All, DragDropEffects.Move);
+                    TestUi.Call(form, "TreeView_DragDrop", storyEntries, drop);
                 }
                 storyEntries.SelectedNode = storyEntries.Nodes[2];
                 TestUi.Handler(form, "buttonStoryEntryUp_Click");

@@ -382,13 +382,14 @@ namespace JaltaVan
         #region Context menu
 
         /// <summary>
-        /// The tree the story menu opened on: the Stories pane or a place's or person's stories.
+        /// The tree the story menu (or the Delete key) acts on: the Stories pane or a place's or
+        /// person's stories; the last used tree, as the menu's source may be an older one.
         /// </summary>
         private System.Windows.Forms.TreeView StoryMenuTree
         {
             get
             {
-                return StoryContextMenu.SourceControl as System.Windows.Forms.TreeView ?? LastSelectedTree;
+                return LastSelectedTree != null && LastSelectedTree.ContextMenuStrip == StoryContextMenu ? LastSelectedTree : StoryContextMenu.SourceControl as System.Windows.Forms.TreeView;
             }
         }
 

@@ -27,11 +27,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void addPersonToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void addPlaceToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -242,11 +237,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void contextMenuStripPerson_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void contextMenuStripPlace_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             throw new NotImplementedException();
@@ -268,11 +258,6 @@ namespace JaltaVan
         }
 
         private void deleteEntryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void deletePersonToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -467,11 +452,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void newPersonToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void newPlaceToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -552,196 +532,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void PersonApplyToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonCancelToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonChoosePictureButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonCloseToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonDeleteToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonEditNameButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonEditToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonHelpToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaAddButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaAudioDeleteToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaAudioPlayToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaImageCopyToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaImageDeleteToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaPanToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaTreeView_NodeMouseDoubleClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaVideoDeleteToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaVideoPlayToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaZoomIn100ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaZoomIn150ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaZoomIn200ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaZoomIn25toolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaZoomIn50ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaZoomIn75ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaZoomInFitAllToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaZoomInFitHeightToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaZoomInFitWidthToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaZoomInToolStripSplitButton_ButtonClick(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaZoomOutToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonMediaZoomToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonNameTextBox_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonPictureBox_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonPictureBox_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonPlaceComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonPlaceEditButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonReloadButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonRemovePictureButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PersonSecureCheckBox_CheckedChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public Person PersonToEdit(string id)
-        {
-            throw new NotImplementedException();
-        }
-
         private void PlaceReloadButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -798,11 +588,6 @@ namespace JaltaVan
         }
 
         private void removeAndDeleteEntryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void removeAndDeletePersonToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -982,16 +767,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void toolStripMenuItemPersonNew_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void toolStripMenuItemPersonOpen_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void toolStripMenuItemViewPlace_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -1102,11 +877,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void OpenPerson(string id)
-        {
-            throw new NotImplementedException();
-        }
-
         public void OpenAttachment(string id)
         {
             throw new NotImplementedException();
@@ -1118,11 +888,6 @@ namespace JaltaVan
         }
 
         public void CloseStory(bool force)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void ClosePerson(bool force)
         {
             throw new NotImplementedException();
         }

@@ -79,7 +79,6 @@ namespace JaltaVan
         {
             Person person = MainPerson;
             person.Secure = PersonSecureCheckBox.Checked;
-            person.Name = PersonNameTextBox.Text;
             person.Gender = PersonGenderComboBox.Text;
             person.Relationship = PersonRelationshipComboBox.Text;
             person.Company = PersonCompanyComboBox.Text;
@@ -97,16 +96,11 @@ namespace JaltaVan
             LinkPerson(person.AttachmentIDs, PersonAttachmentsTreeView, MainJournal.Attachments, a => a.PersonIDs);
             LinkPerson(person.StoryIDs, PersonStoriesTreeView, MainJournal.Stories, s => s.PersonIDs);
             MainJournal.Places.ForEach(p => SetLink(p.PersonIDs, person.ID, p.ID == person.PlaceID));
-            person.DateModified = DateTime.Now;
-            MainJournal.Changed = true;
+            RenameItem(person.ID, PersonNameTextBox.Text);
 
             PersonStatus = StatusType.Viewing;
             FillPerson();
             FillPeople();
-            foreach (System.Windows.Forms.TreeView tree in PeopleTrees)
-            {
-                Trees.ReplaceNodeIn(tree.Nodes, person.Node, false);
-            }
             if (PlaceStatus == StatusType.Viewing)
             {
                 FillPlacePeople();
@@ -129,7 +123,7 @@ namespace JaltaVan
             }
             MainJournal.People.Remove(id);
             FillPeople();
-            foreach (System.Windows.Forms.TreeView tree in PeopleTrees)
+            foreach (System.Windows.Forms.TreeView tree in AllTrees(this, new List<System.Windows.Forms.TreeView>()))
             {
                 Trees.RemoveNodeFrom(tree.Nodes, id);
             }
@@ -181,17 +175,6 @@ namespace JaltaVan
             if (person == MainPerson)
             {
                 FillPerson();
-            }
-        }
-
-        /// <summary>
-        /// The trees other than the Person tab's own that list people.
-        /// </summary>
-        private System.Windows.Forms.TreeView[] PeopleTrees
-        {
-            get
-            {
-                return new System.Windows.Forms.TreeView[] { EntryPeopleTreeView, StoryPeopleTreeView, PlacePeopleTreeView, AttachmentPeopleTreeView, SearchTreeView };
             }
         }
 
@@ -384,7 +367,6 @@ namespace JaltaVan
         {
             bool loaded = PersonStatus != StatusType.Unloaded;
             bool editing = PersonStatus == StatusType.Editing;
-            NewPersonToolStripButton.Enabled = MainJournal.Loaded;
             PersonCloseToolStripButton.Enabled = PersonReloadButton.Enabled = PersonDeleteToolStripButton.Enabled = loaded;
             PersonEditToolStripButton.Enabled = loaded && !editing;
             PersonApplyToolStripButton.Enabled = PersonCancelToolStripButton.Enabled = editing;

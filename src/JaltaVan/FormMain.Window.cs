@@ -74,6 +74,7 @@ namespace JaltaVan
                 item.Enabled = loaded;
             }
             NavigationBar.Enabled = loaded;
+            NewPersonToolStripButton.Enabled = loaded;
             JournalItemTabControl.Enabled = loaded;
         }
 

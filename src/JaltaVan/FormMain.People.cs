@@ -763,77 +763,54 @@ namespace JaltaVan
         #region Menu
 
         /// <summary>
-        /// The tree the person menu opened on.
+        /// True when the last used tree is the people tree of an item being edited.
         /// </summary>
-        private System.Windows.Forms.TreeView PersonMenuTree
+        private bool PersonTreeEdited
         {
             get
             {
-                return PersonContextMenu.SourceControl as System.Windows.Forms.TreeView;
-            }
-        }
-
-        /// <summary>
-        /// The person node selected in that tree, or null.
-        /// </summary>
-        private JournalNode PersonMenuNode
-        {
-            get
-            {
-                JournalNode node = PersonMenuTree == null ? null : PersonMenuTree.SelectedNode as JournalNode;
-                return node != null && node.NodeType == JournalNodeType.Person ? node : null;
-            }
-        }
-
-        /// <summary>
-        /// True when the menu opened on a people tree of an item being edited.
-        /// </summary>
-        private bool PersonMenuTreeEditing
-        {
-            get
-            {
-                System.Windows.Forms.TreeView tree = PersonMenuTree;
+                System.Windows.Forms.TreeView tree = LastSelectedTree;
                 StatusType status = tree == EntryPeopleTreeView ? EntryStatus : tree == StoryPeopleTreeView ? StoryStatus : tree == PlacePeopleTreeView ? PlaceStatus : tree == AttachmentPeopleTreeView ? AttachmentStatus : StatusType.Unloaded;
                 return status == StatusType.Editing;
             }
         }
 
         /// <summary>
-        /// In the People pane Delete deletes the person; in an item's people tree it removes the
-        /// link (while the item is edited) and Remove and Delete deletes the person.
+        /// The menu acts on the last used tree: in the People pane Delete deletes the person; in
+        /// an item's people tree being edited it removes the link, and Add links existing people.
         /// </summary>
         private void contextMenuStripPerson_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            bool selected = PersonMenuNode != null;
-            bool pane = PersonMenuTree == PeopleTreeView;
-            toolStripMenuItemPersonOpen.Enabled = renamePersonToolStripMenuItem.Enabled = selected;
-            deletePersonToolStripMenuItem.Enabled = selected && (pane || PersonMenuTreeEditing);
+            bool selected = SelectedItemNode(JournalNodeType.Person) != null;
+            bool pane = LastSelectedTree == PeopleTreeView;
+            toolStripMenuItemPersonOpen.Enabled = renamePersonToolStripMenuItem.Enabled = removeAndDeletePersonToolStripMenuItem.Enabled = selected;
+            deletePersonToolStripMenuItem.Enabled = selected && (pane || PersonTreeEdited);
             removeAndDeletePersonToolStripMenuItem.Visible = !pane;
-            removeAndDeletePersonToolStripMenuItem.Enabled = selected;
             toolStripMenuItemPersonNew.Enabled = MainJournal.Loaded;
-            addPersonToolStripMenuItem.Enabled = PersonMenuTreeEditing;
+            addPersonToolStripMenuItem.Enabled = PersonTreeEdited;
         }
 
         private void toolStripMenuItemPersonOpen_Click(object sender, EventArgs e)
         {
-            OpenPerson(PersonMenuNode.ID);
+            OpenPerson(SelectedItemNode(JournalNodeType.Person).ID);
         }
 
         private void deletePersonToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (PersonMenuTree == PeopleTreeView)
+            JournalNode node = SelectedItemNode(JournalNodeType.Person);
+            if (LastSelectedTree == PeopleTreeView)
             {
-                DeletePerson(PersonMenuNode.ID);
+                DeletePerson(node.ID);
             }
-            else
+            else if (PersonTreeEdited)
             {
-                Trees.RemoveNodeFrom(PersonMenuTree.Nodes, PersonMenuNode.ID);
+                Trees.RemoveNodeFrom(LastSelectedTree.Nodes, node.ID);
             }
         }
 
         private void removeAndDeletePersonToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DeletePerson(PersonMenuNode.ID);
+            DeletePerson(SelectedItemNode(JournalNodeType.Person).ID);
         }
 
         /// <summary>
@@ -842,7 +819,7 @@ namespace JaltaVan
         /// </summary>
         private void toolStripMenuItemPersonNew_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.TreeView tree = PersonMenuTreeEditing ? PersonMenuTree : null;
+            System.Windows.Forms.TreeView tree = PersonTreeEdited ? LastSelectedTree : null;
             Person person = NewPerson();
             if (person != null && tree != null)
             {
@@ -855,7 +832,7 @@ namespace JaltaVan
         /// </summary>
         private void addPersonToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.TreeView tree = PersonMenuTree;
+            System.Windows.Forms.TreeView tree = LastSelectedTree;
             IDCollection linked = Trees.GetIDs(tree.Nodes);
             using (PickerForm picker = new PickerForm("Add people", MainJournal.People.FindAll(p => MainJournal.IsVisible(p) && !linked.Contains(p.ID))))
             {

@@ -56,6 +56,9 @@ namespace JaltaVan
             FillPerson();
         }
 
+        /// <summary>
+        /// Lets the tab's fields, grids and tag trees be changed until Apply or Cancel.
+        /// </summary>
         public void EditPerson()
         {
             PersonStatus = StatusType.Editing;
@@ -234,16 +237,25 @@ namespace JaltaVan
             UpdatePersonEnabled();
         }
 
+        /// <summary>
+        /// The person's entries in its tag tree.
+        /// </summary>
         public void FillPersonEntries()
         {
             FillPersonTree(PersonEntriesTreeView, MainPerson == null ? null : MainPerson.EntryIDs);
         }
 
+        /// <summary>
+        /// The person's attachments in its tag tree.
+        /// </summary>
         public void FillPersonAttachments()
         {
             FillPersonTree(PersonAttachmentsTreeView, MainPerson == null ? null : MainPerson.AttachmentIDs);
         }
 
+        /// <summary>
+        /// The person's stories in its tag tree.
+        /// </summary>
         public void FillPersonStories()
         {
             FillPersonTree(PersonStoriesTreeView, MainPerson == null ? null : MainPerson.StoryIDs);

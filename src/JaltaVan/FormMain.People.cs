@@ -154,34 +154,6 @@ namespace JaltaVan
         }
 
         /// <summary>
-        /// Links the attachments to the person: into its tree while it is edited (applied with
-        /// it), otherwise at once on both sides.
-        /// </summary>
-        public void AddPersonAttachments(string id, IDCollection attachmentIDs)
-        {
-            Person person = PersonToEdit(id);
-            if (person == MainPerson && PersonStatus == StatusType.Editing)
-            {
-                foreach (string added in attachmentIDs)
-                {
-                    Trees.ReplaceNodeIn(PersonAttachmentsTreeView.Nodes, MainJournal.Attachments.Get(added).RootedNode, true);
-                }
-                FillPersonMedia();
-                return;
-            }
-            foreach (string added in attachmentIDs)
-            {
-                SetLink(person.AttachmentIDs, added, true);
-                SetLink(MainJournal.Attachments.Get(added).PersonIDs, id, true);
-            }
-            MainJournal.Changed = true;
-            if (person == MainPerson)
-            {
-                FillPerson();
-            }
-        }
-
-        /// <summary>
         /// Makes the person's links the IDs of the tree, and each item's people list agree.
         /// </summary>
         private void LinkPerson<T>(IDCollection links, System.Windows.Forms.TreeView tree, List<T> items, Func<T, IDCollection> people) where T : JournalItem

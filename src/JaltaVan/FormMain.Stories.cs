@@ -74,15 +74,14 @@ namespace JaltaVan
         public void SaveStory()
         {
             Story story = MainStory;
-            story.Name = StoryTitleTextBox.Text;
             story.Secure = StorySecureCheckBox.Checked;
             story.Description = StoryDescriptionTextBox.Text;
             story.Status = StoryStatusCheckBox.Checked ? CompletionStatusType.Complete : CompletionStatusType.InProgress;
-            story.DateModified = DateTime.Now;
             if (!MainJournal.Stories.Contains(story))
             {
                 MainJournal.Stories.Add(story);
             }
+            RenameItem(story.ID, StoryTitleTextBox.Text);
 
             IDCollection entryIDs = Trees.GetIDs(StoryEntriesTreeView.Nodes);
             foreach (Story other in MainJournal.Stories)
@@ -96,16 +95,10 @@ namespace JaltaVan
             story.CategoryIDs = CheckedCategoryIDs(StoryCategoriesTreeView);
 
             story.PersonIDs = Trees.GetIDs(StoryPeopleTreeView.Nodes);
-            foreach (Person person in MainJournal.People)
+            MainJournal.People.ForEach(p => SetLink(p.StoryIDs, story.ID, story.PersonIDs.Contains(p.ID)));
+            if (PersonStatus == StatusType.Viewing)
             {
-                if (!story.PersonIDs.Contains(person.ID))
-                {
-                    person.StoryIDs.Remove(story.ID);
-                }
-                else if (!person.StoryIDs.Contains(story.ID))
-                {
-                    person.StoryIDs.Add(story.ID);
-                }
+                FillPersonStories();
             }
 
             story.PlaceIDs = Trees.GetIDs(StoryPlacesTreeView.Nodes);
@@ -127,7 +120,6 @@ namespace JaltaVan
                 FillPlaceStories();
             }
 
-            MainJournal.Changed = true;
             ShowStory(StatusType.Viewing);
             FillStories();
         }
@@ -162,9 +154,10 @@ namespace JaltaVan
                 CloseStory(true);
             }
             MainJournal.Stories.Remove(id);
-            Trees.RemoveNodeFrom(PlaceStoriesTreeView.Nodes, id);
-            Trees.RemoveNodeFrom(PersonStoriesTreeView.Nodes, id);
-            FillStories();
+            foreach (System.Windows.Forms.TreeView tree in AllTrees(this, new List<System.Windows.Forms.TreeView>()))
+            {
+                Trees.RemoveNodeFrom(tree.Nodes, id);
+            }
         }
 
         /// <summary>

@@ -22,11 +22,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void addEntryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void addPersonToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -38,11 +33,6 @@ namespace JaltaVan
         }
 
         private void addStoryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void ApplyEntryChangesButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -172,11 +162,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void buttonEntryEditMoods_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void buttonSearchJournal_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -192,17 +177,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void CancelEntryEditButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         public void CancelPlace()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void checkBoxEntrySecure_CheckedChanged(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -237,11 +212,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void contextMenuStripEntryTree_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void contextMenuStripPerson_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             throw new NotImplementedException();
@@ -258,16 +228,6 @@ namespace JaltaVan
         }
 
         private void createToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void DeleteEntryButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void deleteEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -297,92 +257,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void EditEntryButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         public void EditPlace()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntriesMonthCalendar_DateSelected(object sender, System.Windows.Forms.DateRangeEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntriesMonthCalendar_MouseDown_1(object sender, System.Windows.Forms.MouseEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryCalendarContextMenuStrip_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryCloseToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryHelpButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryMoodsImageComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryPlaceComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryPlaceEditButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryPropertiesButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void entryPropertiesToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryReloadButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryStoryComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryStoryNextButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryStoryOpenButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryStoryPreviousButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public Entry EntryToEdit(string id)
         {
             throw new NotImplementedException();
         }
@@ -393,16 +268,6 @@ namespace JaltaVan
         }
 
         private void exportToolStripMenuItem1_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void firstEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void FullScreenToolStripButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -432,11 +297,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void lastEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void NewAttachmentDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -448,21 +308,6 @@ namespace JaltaVan
         }
 
         private void newCategoryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void newEntryOnThisDateToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void newEntryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void newPageToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -492,16 +337,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void nextEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void nextViewedEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void OpenAttachmentFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -513,11 +348,6 @@ namespace JaltaVan
         }
 
         private void OpenAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void openEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -777,27 +607,12 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void previousEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void previousViewedEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         public void RefreshAttachments()
         {
             throw new NotImplementedException();
         }
 
         private void removeAndDeleteAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void removeAndDeleteEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -898,11 +713,6 @@ namespace JaltaVan
         }
 
         private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void startNewEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -1062,11 +872,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void UpdateEntryPlace(string id, string placeID, bool updateOthers)
-        {
-            throw new NotImplementedException();
-        }
-
         public void UpdatePlacePicture(string id, string pictureID, bool updateOthers)
         {
             throw new NotImplementedException();
@@ -1092,11 +897,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void OpenEntry(string id)
-        {
-            throw new NotImplementedException();
-        }
-
         public void OpenStory(string id)
         {
             throw new NotImplementedException();
@@ -1108,11 +908,6 @@ namespace JaltaVan
         }
 
         public void OpenAttachment(string id)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void CloseEntry(bool force)
         {
             throw new NotImplementedException();
         }

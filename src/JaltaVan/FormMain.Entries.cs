@@ -107,7 +107,7 @@ namespace JaltaVan
         /// </summary>
         public void CloseEntry(bool force)
         {
-            if (!force && (EntryStatus == StatusType.Editing || EntryStatus == StatusType.New)
+            if (!force && EntryStatus == StatusType.Editing
                 && MessageBox.Show("Apply the changes to \"" + EntryTitleTextBox.Text + "\"?", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 SaveEntry();
@@ -190,7 +190,7 @@ namespace JaltaVan
             CloseEntry(false);
             MainEntry = owner.New;
             MainEntry.DateCreated = date;
-            EntryStatus = StatusType.New;
+            EntryStatus = StatusType.Editing;
             entryEditStarted = DateTime.Now;
             ShowEntry();
             JournalItemTabControl.SelectedTab = EntryTabPage;
@@ -297,14 +297,13 @@ namespace JaltaVan
         }
 
         /// <summary>
-        /// Enables the Entry tab's controls for the status; the input control is editable while
-        /// the entry is edited or new.
+        /// Enables the Entry tab's controls for the status (a new entry is Editing until it is
+        /// applied).
         /// </summary>
         private void SetEntryStatus(StatusType status)
         {
             EntryStatus = status;
-            bool editing = status == StatusType.Editing || status == StatusType.New;
-            EntryNewToolStripButton.Enabled = MainJournal.Loaded;
+            bool editing = status == StatusType.Editing;
             EntryCloseToolStripButton.Enabled = EntryReloadButton.Enabled = EntryPropertiesButton.Enabled = EntryDeleteButton.Enabled = status != StatusType.Unloaded;
             EntryEditButton.Enabled = status == StatusType.Viewing;
             EntryApplyButton.Enabled = EntryCancelButton.Enabled = EntryInputDropDownButton.Enabled = buttonEntryEditMoods.Enabled = editing;
@@ -315,7 +314,7 @@ namespace JaltaVan
             }
             if (EntryInput != null)
             {
-                EntryInput.Status = editing ? StatusType.Editing : status;
+                EntryInput.Status = status;
             }
         }
 
@@ -508,7 +507,7 @@ namespace JaltaVan
 
         private void CancelEntryEditButton_Click(object sender, EventArgs e)
         {
-            if (EntryStatus == StatusType.New)
+            if (!MainEntry.Owner.Contains(MainEntry))
             {
                 CloseEntry(true);
             }

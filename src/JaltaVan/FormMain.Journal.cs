@@ -95,6 +95,7 @@ namespace JaltaVan
         private void FillJournal()
         {
             FillEntries();
+            FillEntryCalendar();
             FillPages();
             FillStories();
             FillPlaces();

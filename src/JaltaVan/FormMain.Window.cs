@@ -67,7 +67,7 @@ namespace JaltaVan
                 JournalSaveToolStripButton, JournalCloseToolStripButton, JournalReloadButton, newEntryMainToolStrip,
                 syncJournalToolStripSplitButton, SearchToolStripTextBox, SearchToolStripButton,
                 firstEntryToolStripButton, previousEntryToolStripButton, nextEntryToolStripButton, lastEntryToolStripButton,
-                previousViewedEntryToolStripButton, nextViewedEntryToolStripButton, newEntryTray, newPageTray, settingsToolStripMenuItem
+                previousViewedEntryToolStripButton, nextViewedEntryToolStripButton, newEntryTray, newPageTray, settingsToolStripMenuItem, EntryNewToolStripButton
             };
             foreach (ToolStripItem item in items)
             {

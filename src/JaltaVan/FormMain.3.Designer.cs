@@ -179,6 +179,7 @@ namespace JaltaVan
 
             this.EntriesMonthCalendar.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.EntriesMonthCalendar.ContextMenuStrip = this.EntryCalendarContextMenuStrip;
+            this.EntriesMonthCalendar.Font = new System.Drawing.Font("Arial", 8.25F);
             this.EntriesMonthCalendar.Location = new System.Drawing.Point(1, 55);
             this.EntriesMonthCalendar.MaxSelectionCount = 42;
             this.EntriesMonthCalendar.Name = "EntriesMonthCalendar";

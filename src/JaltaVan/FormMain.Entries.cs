@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -120,7 +119,7 @@ namespace JaltaVan
             EntryTitleTextBox.Text = string.Empty;
             EntrySecureCheckBox.Checked = EntryStatusCheckBox.Checked = false;
             EntryTypeComboBox.SelectedIndex = EntryImportanceComboBox.SelectedIndex = -1;
-            foreach (System.Windows.Forms.TreeView tree in new System.Windows.Forms.TreeView[] { EntryCategoriesTreeView, EntryPeopleTreeView, EntryAttachmentsTreeView })
+            foreach (TreeView tree in new TreeView[] { EntryCategoriesTreeView, EntryPeopleTreeView, EntryAttachmentsTreeView })
             {
                 tree.Nodes.Clear();
             }
@@ -219,6 +218,8 @@ namespace JaltaVan
             FillItemCombo(EntryStoryComboBox, MainJournal.Stories.FindAll(MainJournal.IsVisible), story == null ? null : story.ID);
             FillEntryMoods(entry.Mood);
             FillEntryMoodHistory();
+            EntryStoryComboBox_SelectedIndexChanged(this, EventArgs.Empty);
+            EntryPlaceComboBox_SelectedIndexChanged(this, EventArgs.Empty);
             SetEntryStatus(EntryStatus);
         }
 
@@ -244,15 +245,15 @@ namespace JaltaVan
             entry.Status = EntryStatusCheckBox.Checked ? CompletionStatusType.Complete : CompletionStatusType.InProgress;
             int mood = EntryMoodsImageComboBox.SelectedIndex;
             entry.Mood = mood >= 0 && mood < MainJournal.Moods.Count ? MainJournal.Moods[mood] : string.Empty;
-            entry.CategoryIDs = CheckedCategoryIDs(EntryCategoriesTreeView);
-            entry.PersonIDs = Trees.GetIDs(EntryPeopleTreeView.Nodes);
+            entry.CategoryIDs = TagIDs(EntryCategoriesTreeView, entry.CategoryIDs, MainJournal.Categories);
+            entry.PersonIDs = TagIDs(EntryPeopleTreeView, entry.PersonIDs, MainJournal.People);
             LinkBothSides(MainJournal.People, p => p.EntryIDs, entry.PersonIDs, entry.ID);
-            entry.AttachmentIDs = Trees.GetIDs(EntryAttachmentsTreeView.Nodes);
+            entry.AttachmentIDs = TagIDs(EntryAttachmentsTreeView, entry.AttachmentIDs, MainJournal.Attachments);
             LinkBothSides(MainJournal.Attachments, a => a.EntryIDs, entry.AttachmentIDs, entry.ID);
             Story story = ComboItem<Story>(EntryStoryComboBox);
             LinkBothSides(MainJournal.Stories, s => s.EntryIDs, new IDCollection { story == null ? null : story.ID }, entry.ID);
             Place place = ComboItem<Place>(EntryPlaceComboBox);
-            UpdateEntryPlace(entry.ID, place == null ? null : place.ID, true);
+            UpdateEntryPlace(entry.ID, place != null ? place.ID : MainJournal.IsVisible(MainJournal.Places.Get(entry.PlaceID)) ? null : entry.PlaceID, true);
             entry.InputType = EntryInput.InputName;
             entry.Revision++;
             entry.EditingTime += DateTime.Now - entryEditStarted;
@@ -288,7 +289,7 @@ namespace JaltaVan
             {
                 MainJournal.AllEntries.Remove(id);
             }
-            foreach (System.Windows.Forms.TreeView tree in new System.Windows.Forms.TreeView[] { EntriesTreeView, PagesTreeView, SearchTreeView, PlaceEntriesTreeView, StoryEntriesTreeView, PersonEntriesTreeView, AttachmentEntriesTreeView })
+            foreach (TreeView tree in new TreeView[] { EntriesTreeView, PagesTreeView, SearchTreeView, PlaceEntriesTreeView, StoryEntriesTreeView, PersonEntriesTreeView, AttachmentEntriesTreeView })
             {
                 Trees.RemoveNodeFrom(tree.Nodes, id);
             }
@@ -319,11 +320,12 @@ namespace JaltaVan
         }
 
         /// <summary>
-        /// Adds to or removes from each item's ID list the entry ID, as the item is linked or not.
+        /// Adds to or removes from each visible item's ID list the entry ID, as the item is
+        /// linked or not.
         /// </summary>
-        private static void LinkBothSides<T>(IEnumerable<T> items, Func<T, IDCollection> links, IDCollection linked, string id) where T : JournalItem
+        private void LinkBothSides<T>(IEnumerable<T> items, Func<T, IDCollection> links, IDCollection linked, string id) where T : JournalItem
         {
-            foreach (T item in items)
+            foreach (T item in items.Where(MainJournal.IsVisible))
             {
                 IDCollection ids = links(item);
                 if (!linked.Contains(item.ID))
@@ -337,7 +339,18 @@ namespace JaltaVan
             }
         }
 
-        private void FillTagTree(System.Windows.Forms.TreeView tree, IJournalItemCollection items, IDCollection ids)
+        /// <summary>
+        /// The IDs linked in the tag tree (checked, for categories), and those of the old links
+        /// that the tree cannot show (secure items in low security).
+        /// </summary>
+        private IDCollection TagIDs(TreeView tree, IDCollection linked, IJournalItemCollection items)
+        {
+            IDCollection ids = tree == EntryCategoriesTreeView ? CheckedCategoryIDs(tree) : Trees.GetIDs(tree.Nodes);
+            ids.AddRange(linked.FindAll(id => !MainJournal.IsVisible(items.GetItem(id)) && !ids.Contains(id)));
+            return ids;
+        }
+
+        private void FillTagTree(TreeView tree, IJournalItemCollection items, IDCollection ids)
         {
             tree.Nodes.Clear();
             foreach (string id in ids)
@@ -713,23 +726,15 @@ namespace JaltaVan
 
         #region Entry context menu
 
-        private System.Windows.Forms.TreeView EntryMenuTree
-        {
-            get
-            {
-                return EntryContextMenu.SourceControl as System.Windows.Forms.TreeView;
-            }
-        }
-
         /// <summary>
-        /// The entry or page node the menu opened on, or null.
+        /// The entry or page node of the tree the menu opened on (or the Delete key was pressed
+        /// in), or null.
         /// </summary>
         private JournalNode EntryMenuNode
         {
             get
             {
-                JournalNode node = EntryMenuTree == null ? null : EntryMenuTree.SelectedNode as JournalNode;
-                return node != null && node.ID.Length > 0 && (node.NodeType == JournalNodeType.Entry || node.NodeType == JournalNodeType.Page) ? node : null;
+                return SelectedItemNode(JournalNodeType.Entry, JournalNodeType.Page);
             }
         }
 
@@ -740,7 +745,7 @@ namespace JaltaVan
         {
             get
             {
-                return EntryMenuTree == EntriesTreeView || EntryMenuTree == PagesTreeView || EntryMenuTree == SearchTreeView;
+                return LastSelectedTree == EntriesTreeView || LastSelectedTree == PagesTreeView || LastSelectedTree == SearchTreeView;
             }
         }
 
@@ -750,7 +755,7 @@ namespace JaltaVan
             openEntryToolStripMenuItem.Enabled = entryPropertiesToolStripMenuItem.Enabled = deleteEntryToolStripMenuItem.Enabled = item;
             removeAndDeleteEntryToolStripMenuItem.Enabled = renameEntryToolStripMenuItem.Enabled = item;
             newEntryToolStripMenuItem.Enabled = MainJournal.Loaded;
-            addEntryToolStripMenuItem.Enabled = MainJournal.Loaded && EntryMenuTree != null && !EntryMenuOnPane;
+            addEntryToolStripMenuItem.Enabled = MainJournal.Loaded && LastSelectedTree != null && !EntryMenuOnPane;
         }
 
         private void openEntryToolStripMenuItem_Click(object sender, EventArgs e)
@@ -773,13 +778,13 @@ namespace JaltaVan
             {
                 DeleteEntry(id);
             }
-            else if (EntryMenuTree == PlaceEntriesTreeView)
+            else if (LastSelectedTree == PlaceEntriesTreeView)
             {
                 UpdateEntryPlace(id, string.Empty, true);
             }
             else
             {
-                Trees.RemoveNodeFrom(EntryMenuTree.Nodes, id);
+                Trees.RemoveNodeFrom(LastSelectedTree.Nodes, id);
             }
         }
 
@@ -790,7 +795,7 @@ namespace JaltaVan
 
         private void newEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            StartNewEntry(EntryMenuTree == PagesTreeView ? MainJournal.Pages : MainJournal.Entries, DateTime.Now);
+            StartNewEntry(LastSelectedTree == PagesTreeView ? MainJournal.Pages : MainJournal.Entries, DateTime.Now);
         }
 
         /// <summary>
@@ -798,7 +803,7 @@ namespace JaltaVan
         /// </summary>
         private void addEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.TreeView tree = EntryMenuTree;
+            TreeView tree = LastSelectedTree;
             IDCollection linked = Trees.GetIDs(tree.Nodes);
             List<Entry> entries = MainJournal.AllEntries.FindAll(en => MainJournal.IsVisible(en) && !linked.Contains(en.ID));
             List<string> names = entries.ConvertAll(en => en.DateCreated.ToShortDateString() + "  " + en.Name);

@@ -114,22 +114,11 @@ namespace JaltaVan.Input.Plain_Text
         }
 
         /// <summary>
-        /// The entry's file: .zip when the entry is secure, otherwise .txt.
-        /// </summary>
-        public string FileLocation
-        {
-            get
-            {
-                return this.FileFor(this.entry.Secure ? ".zip" : FileEx);
-            }
-        }
-
-        /// <summary>
         /// Reads the entry's file into the box (empty when there is none).
         /// </summary>
         public void LoadContent()
         {
-            string path = this.FileLocation;
+            string path = this.FileFor(this.entry.Secure ? ".zip" : FileEx);
             if (!File.Exists(path))
             {
                 this.StartNew();
@@ -168,10 +157,11 @@ namespace JaltaVan.Input.Plain_Text
             try
             {
                 this.Delete();
+                string path = this.FileFor(this.entry.Secure ? ".zip" : FileEx);
                 byte[] bytes = Encoding.UTF8.GetBytes(this.TextContent);
                 if (this.entry.Secure)
                 {
-                    using (ZipOutputStream zip = new ZipOutputStream(File.Create(this.FileLocation)))
+                    using (ZipOutputStream zip = new ZipOutputStream(File.Create(path)))
                     {
                         zip.Password = this.entry.Journal.Password;
                         zip.PutNextEntry(new ZipEntry(ProgramName + FileEx));
@@ -180,9 +170,9 @@ namespace JaltaVan.Input.Plain_Text
                 }
                 else
                 {
-                    File.WriteAllBytes(this.FileLocation, bytes);
+                    File.WriteAllBytes(path, bytes);
                 }
-                this.entry.Content.GetOrAdd(ProgramName + " File").Value = this.FileLocation.Substring(this.entry.Journal.Directory.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+                this.entry.Content.GetOrAdd(ProgramName + " File").Value = path.Substring(this.entry.Journal.Directory.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
                 return false;
             }
             catch (Exception ex)

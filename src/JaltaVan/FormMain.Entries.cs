@@ -178,13 +178,18 @@ namespace JaltaVan
         }
 
         /// <summary>
-        /// Starts a new entry (or page, by the collection) on the date in the Entry tab.
+        /// Starts a new entry (or page, by the collection) on the date in the Entry tab, showing
+        /// the window when it hides in the tray.
         /// </summary>
         private void StartNewEntry(EntryCollection owner, DateTime date)
         {
             if (!MainJournal.Loaded)
             {
                 return;
+            }
+            if (!this.Visible)
+            {
+                notifyIcon_DoubleClick(this, EventArgs.Empty);
             }
             CloseEntry(false);
             MainEntry = owner.New;

@@ -754,13 +754,27 @@ namespace JaltaVan
             }
         }
 
+        /// <summary>
+        /// True when the menu opened on the entries tree of an item being edited.
+        /// </summary>
+        private bool EntryTreeEdited
+        {
+            get
+            {
+                TreeView tree = LastSelectedTree;
+                StatusType status = tree == PlaceEntriesTreeView ? PlaceStatus : tree == StoryEntriesTreeView ? StoryStatus : tree == PersonEntriesTreeView ? PersonStatus : tree == AttachmentEntriesTreeView ? AttachmentStatus : StatusType.Unloaded;
+                return status == StatusType.Editing;
+            }
+        }
+
         private void contextMenuStripEntryTree_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             bool item = EntryMenuNode != null;
-            openEntryToolStripMenuItem.Enabled = entryPropertiesToolStripMenuItem.Enabled = deleteEntryToolStripMenuItem.Enabled = item;
+            openEntryToolStripMenuItem.Enabled = entryPropertiesToolStripMenuItem.Enabled = item;
             removeAndDeleteEntryToolStripMenuItem.Enabled = renameEntryToolStripMenuItem.Enabled = item;
+            deleteEntryToolStripMenuItem.Enabled = item && (EntryMenuOnPane || EntryTreeEdited);
             newEntryToolStripMenuItem.Enabled = MainJournal.Loaded;
-            addEntryToolStripMenuItem.Enabled = MainJournal.Loaded && LastSelectedTree != null && !EntryMenuOnPane;
+            addEntryToolStripMenuItem.Enabled = EntryTreeEdited;
         }
 
         private void openEntryToolStripMenuItem_Click(object sender, EventArgs e)
@@ -774,7 +788,8 @@ namespace JaltaVan
         }
 
         /// <summary>
-        /// In a pane: deletes the entry (asking); in a tag tree: removes the link.
+        /// In a pane: deletes the entry (asking); in the entries tree of an item being edited:
+        /// removes the link, which the item's Apply writes.
         /// </summary>
         private void deleteEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -783,11 +798,7 @@ namespace JaltaVan
             {
                 DeleteEntry(id);
             }
-            else if (LastSelectedTree == PlaceEntriesTreeView)
-            {
-                UpdateEntryPlace(id, string.Empty, true);
-            }
-            else
+            else if (EntryTreeEdited)
             {
                 Trees.RemoveNodeFrom(LastSelectedTree.Nodes, id);
             }

@@ -22,17 +22,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void addEntryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void addPlaceToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void ApplyEntryChangesButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -152,27 +142,12 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void buttonEntryEditMoods_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void buttonSearchJournal_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
 
-        private void CancelEntryEditButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         public void CancelPlace()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void checkBoxEntrySecure_CheckedChanged(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -192,22 +167,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void contextMenuStripEntryTree_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void contextMenuStripPlace_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void DeleteEntryButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void deleteEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -227,92 +187,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void EditEntryButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         public void EditPlace()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntriesMonthCalendar_DateSelected(object sender, System.Windows.Forms.DateRangeEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntriesMonthCalendar_MouseDown_1(object sender, System.Windows.Forms.MouseEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryCalendarContextMenuStrip_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryCloseToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryHelpButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryMoodsImageComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryPlaceComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryPlaceEditButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryPropertiesButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void entryPropertiesToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryReloadButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryStoryComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryStoryNextButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryStoryOpenButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryStoryPreviousButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public Entry EntryToEdit(string id)
         {
             throw new NotImplementedException();
         }
@@ -323,16 +198,6 @@ namespace JaltaVan
         }
 
         private void exportToolStripMenuItem1_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void firstEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void FullScreenToolStripButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -352,11 +217,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void lastEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void NewAttachmentDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -367,32 +227,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void newEntryOnThisDateToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void newEntryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void newPageToolStripMenuItem1_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void newPlaceToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void nextEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void nextViewedEntryToolStripButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -408,11 +243,6 @@ namespace JaltaVan
         }
 
         private void OpenAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void openEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -442,27 +272,12 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void previousEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void previousViewedEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         public void RefreshAttachments()
         {
             throw new NotImplementedException();
         }
 
         private void removeAndDeleteAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void removeAndDeleteEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -537,11 +352,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void startNewEntryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void syncToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -567,11 +377,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void UpdateEntryPlace(string id, string placeID, bool updateOthers)
-        {
-            throw new NotImplementedException();
-        }
-
         public void UpdatePlacePicture(string id, string pictureID, bool updateOthers)
         {
             throw new NotImplementedException();
@@ -592,17 +397,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void OpenEntry(string id)
-        {
-            throw new NotImplementedException();
-        }
-
         public void OpenAttachment(string id)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void CloseEntry(bool force)
         {
             throw new NotImplementedException();
         }

@@ -27,11 +27,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void addStoryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void AttachmentApplyToolStripButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -152,16 +147,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void buttonStoryEntryDown_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void buttonStoryEntryUp_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         public void CancelPlace()
         {
             throw new NotImplementedException();
@@ -187,22 +172,12 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void contextMenuStripStories_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         public void DeletePlace(string id)
         {
             throw new NotImplementedException();
         }
 
         private void deletePlaceToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void deleteStoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -253,16 +228,6 @@ namespace JaltaVan
         }
 
         private void newPlaceToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void newStoryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void newToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -318,11 +283,6 @@ namespace JaltaVan
         }
 
         private void removeAndDeletePlaceToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void removeAndDeleteStoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -392,56 +352,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void StoryApplyToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoryCancelToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoryCloseToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoryDeleteToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoryEditToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoryEntriesTreeView_NodeMouseClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoryHelpToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StoryReloadButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void StorySecureCheckBox_CheckedChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public Story StoryToEdit(string id)
-        {
-            throw new NotImplementedException();
-        }
-
         private void syncToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -462,11 +372,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void TreeViewCategories_BeforeCheck(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         public void UpdateAttachmentPlace(string id, string placeID, bool updateOthers)
         {
             throw new NotImplementedException();
@@ -482,11 +387,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void viewToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void voiceToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -497,17 +397,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void OpenStory(string id)
-        {
-            throw new NotImplementedException();
-        }
-
         public void OpenAttachment(string id)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void CloseStory(bool force)
         {
             throw new NotImplementedException();
         }

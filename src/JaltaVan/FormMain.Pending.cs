@@ -32,11 +32,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void addPlaceToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void addStoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -197,22 +192,12 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void CancelPlace()
-        {
-            throw new NotImplementedException();
-        }
-
         private void checkBoxEntrySecure_CheckedChanged(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
 
         private void checkBoxSearchLimitDates_CheckedChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void ClosePlace(bool force)
         {
             throw new NotImplementedException();
         }
@@ -247,11 +232,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void contextMenuStripPlace_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void contextMenuStripStories_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             throw new NotImplementedException();
@@ -277,16 +257,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void DeletePlace(string id)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void deletePlaceToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void deleteStoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -298,11 +268,6 @@ namespace JaltaVan
         }
 
         private void EditEntryButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void EditPlace()
         {
             throw new NotImplementedException();
         }
@@ -472,11 +437,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void newPlaceToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void newStoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -518,11 +478,6 @@ namespace JaltaVan
         }
 
         private void openEntryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void OpenPlace(string id)
         {
             throw new NotImplementedException();
         }
@@ -742,11 +697,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void PlaceReloadButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         public List<JournalNodeType> PlacesOrganization
         {
             get { throw new NotImplementedException(); }
@@ -758,11 +708,6 @@ namespace JaltaVan
         }
 
         private void PlacesOrganizeSecondaryComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public Place PlaceToEdit(string id)
         {
             throw new NotImplementedException();
         }
@@ -807,11 +752,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void removeAndDeletePlaceToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void removeAndDeleteStoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -838,11 +778,6 @@ namespace JaltaVan
         }
 
         private void SaveAttachmentAsToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void SavePlace()
         {
             throw new NotImplementedException();
         }
@@ -972,27 +907,12 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void toolStripMenuItemNewPlace_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void toolStripMenuItemNewSubplace_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void toolStripMenuItemPersonNew_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
 
         private void toolStripMenuItemPersonOpen_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void toolStripMenuItemViewPlace_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -1063,11 +983,6 @@ namespace JaltaVan
         }
 
         public void UpdateEntryPlace(string id, string placeID, bool updateOthers)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void UpdatePlacePicture(string id, string pictureID, bool updateOthers)
         {
             throw new NotImplementedException();
         }

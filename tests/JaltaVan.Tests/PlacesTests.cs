@@ -1,0 +1,104 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using JaltaVan.Core;
+using Xunit;
+
+namespace JaltaVan.Tests
+{
+    public class PlacesTests
+    {
+        [Fact]
+        public void PlaceWithSubplacePictureAndEntryIsKeptAfterSaveAndReload()
+        {
+            using (FormMain form = new FormMain())
+            {
+                Place town = PlaceWithSubplace(form);
+                Place quarter = form.MainJournal.Places.Find(p => p.Name == "Quarter");
+                string entryID = form.MainJournal.Entries[0].ID;
+                form.MainJournal.Save();
+
+                form.MainJournal = Journal.Load(form.MainJournal.Directory);
+                Place loaded = form.MainJournal.Places.Get(town.ID);
+                Assert.Equal("picture.png", loaded.PictureID);
+                Assert.Equal(new[] { entryID }, loaded.EntryIDs);
+                Assert.Equal(town.ID, form.MainJournal.Entries.Get(entryID).PlaceID);
+                Assert.Equal(town.ID, form.MainJournal.Places.Get(quarter.ID).ParentID);
+
+                form.OpenPlace(town.ID);
+                Assert.Equal("Town", TestUi.Field<TextBox>(form, "PlaceNameTextBox").Text);
+                Assert.Equal(new[] { quarter.ID }, Tools.Trees.GetIDs(TestUi.Field<TreeView>(form, "PlaceSubplacesTreeView").Nodes));
+                Assert.Equal(new[] { entryID }, Tools.Trees.GetIDs(TestUi.Field<TreeView>(form, "PlaceEntriesTreeView").Nodes));
+                Assert.NotNull(TestUi.Field<PictureBox>(form, "PlacePictureBox").Image);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DeletingPlaceClearsEntryPlaceAndSubplaceParent()
+        {
+            using (FormMain form = new FormMain())
+            {
+                Place town = PlaceWithSubplace(form);
+                form.OpenPlace(town.ID);
+
+                TestUi.Answering(dialog => TestUi.Click(dialog, "Yes"), () => TestUi.Handler(form, "PlaceDeleteToolStripButton_Click"));
+
+                Assert.Null(form.MainJournal.Places.Get(town.ID));
+                Assert.Equal(string.Empty, form.MainJournal.Entries[0].PlaceID);
+                Assert.Equal(string.Empty, form.MainJournal.Places.Find(p => p.Name == "Quarter").ParentID);
+                Assert.Equal(StatusType.Unloaded, form.PlaceStatus);
+                form.Close();
+            }
+        }
+
+        /// <summary>
+        /// Through the Place tab: a new place "Town" with a picture and an entry linked, applied,
+        /// then a new sub-place "Quarter" made from the Places pane's menu, applied.
+        /// </summary>
+        private static Place PlaceWithSubplace(FormMain form)
+        {
+            form.MainJournal = Journal.Create(TestUi.NewFolder(), "Places", string.Empty);
+            Entry entry = form.MainJournal.Entries.New;
+            form.MainJournal.Entries.Add(entry);
+            using (Bitmap picture = new Bitmap(8, 8))
+            {
+                picture.Save(Path.Combine(form.MainJournal.AttachmentDirectory, "picture.png"), ImageFormat.Png);
+            }
+            form.MainJournal.Attachments.Refresh();
+            form.Show();
+            Application.DoEvents();
+
+            TestUi.Handler(form, "newPlaceToolStripMenuItem_Click");
+            TestUi.Field<TextBox>(form, "PlaceNameTextBox").Text = "Town";
+            form.UpdatePlacePicture(form.MainPlace.ID, "picture.png", true);
+            form.AddPlaceEntries(form.MainPlace.ID, new IDCollection { entry.ID });
+            TestUi.Handler(form, "PlaceApplyToolStripButton_Click");
+            Place town = form.MainPlace;
+
+            TreeView pane = TestUi.Field<TreeView>(form, "PlacesTreeView");
+            pane.SelectedNode = Node(pane.Nodes, town.ID);
+            ContextMenuStrip menu = TestUi.Field<ContextMenuStrip>(form, "PlaceContextMenu");
+            menu.Show(pane, Point.Empty);
+            TestUi.Field<ToolStripMenuItem>(form, "toolStripMenuItemNewSubplace").PerformClick();
+            menu.Close();
+            TestUi.Field<TextBox>(form, "PlaceNameTextBox").Text = "Quarter";
+            TestUi.Handler(form, "PlaceApplyToolStripButton_Click");
+            return town;
+        }
+
+        private static TreeNode Node(TreeNodeCollection nodes, string id)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                TreeNode found = ((JournalNode)node).ID == id ? node : Node(node.Nodes, id);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+    }
+}

@@ -49,13 +49,12 @@ namespace JaltaVan.Tests
                 Assert.Equal(string.Empty, form.MainJournal.Entries[0].PlaceID);
                 Assert.Equal(string.Empty, form.MainJournal.Places.Find(p => p.Name == "Quarter").ParentID);
                 Assert.Equal(StatusType.Unloaded, form.PlaceStatus);
-                form.Close();
             }
         }
 
         /// <summary>
         /// Through the Place tab: a new place "Town" with a picture and an entry linked, applied,
-        /// then a new sub-place "Quarter" made from the Places pane's menu, applied.
+        /// then a new place "Quarter" in the region "Town", applied.
         /// </summary>
         private static Place PlaceWithSubplace(FormMain form)
         {
@@ -77,28 +76,11 @@ namespace JaltaVan.Tests
             TestUi.Handler(form, "PlaceApplyToolStripButton_Click");
             Place town = form.MainPlace;
 
-            TreeView pane = TestUi.Field<TreeView>(form, "PlacesTreeView");
-            pane.SelectedNode = Node(pane.Nodes, town.ID);
-            ContextMenuStrip menu = TestUi.Field<ContextMenuStrip>(form, "PlaceContextMenu");
-            menu.Show(pane, Point.Empty);
-            TestUi.Field<ToolStripMenuItem>(form, "toolStripMenuItemNewSubplace").PerformClick();
-            menu.Close();
+            TestUi.Handler(form, "newPlaceToolStripMenuItem_Click");
+            TestUi.Field<ComboBox>(form, "PlaceRegionComboBox").SelectedIndex = form.MainJournal.Places.IndexOf(town.ID);
             TestUi.Field<TextBox>(form, "PlaceNameTextBox").Text = "Quarter";
             TestUi.Handler(form, "PlaceApplyToolStripButton_Click");
             return town;
-        }
-
-        private static TreeNode Node(TreeNodeCollection nodes, string id)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                TreeNode found = ((JournalNode)node).ID == id ? node : Node(node.Nodes, id);
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-            return null;
         }
     }
 }

@@ -307,7 +307,6 @@ namespace JaltaVan
             }
             PlaceCloseToolStripButton.Enabled = PlaceReloadButton.Enabled = PlaceDeleteToolStripButton.Enabled = loaded;
             PlaceEditToolStripButton.Enabled = PlaceStatus == StatusType.Viewing;
-            NewPlaceToolStripButton.Enabled = MainJournal.Loaded;
             PlacePictureBox.AllowDrop = editing;
         }
 
@@ -350,29 +349,26 @@ namespace JaltaVan
         #region Place menu
 
         /// <summary>
-        /// The place node the menu was opened on, or null.
+        /// True when the last used tree is a tag tree of places (a place's subplaces, a story's
+        /// places) whose item is being edited.
         /// </summary>
-        private JournalNode PlaceMenuNode
+        private bool PlaceTreeEdited
         {
             get
             {
-                System.Windows.Forms.TreeView tree = PlaceContextMenu.SourceControl as System.Windows.Forms.TreeView;
-                JournalNode node = tree == null ? null : tree.SelectedNode as JournalNode;
-                return node != null && node.NodeType == JournalNodeType.Place && node.ID.Length > 0 ? node : null;
+                return LastSelectedTree == PlaceSubplacesTreeView ? PlaceStatus == StatusType.Editing : LastSelectedTree == StoryPlacesTreeView && StoryStatus == StatusType.Editing;
             }
         }
 
         /// <summary>
-        /// In the Places pane Delete deletes the place; in a tag tree (a place's subplaces, a
-        /// story's places) it removes the link, and Add links existing places, while that item
-        /// is edited.
+        /// In the Places pane Delete deletes the place; in a tag tree being edited it removes the
+        /// link, and Add links existing places.
         /// </summary>
         private void contextMenuStripPlace_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            Control tree = PlaceContextMenu.SourceControl;
-            bool pane = tree == PlacesTreeView;
-            bool editing = tree == PlaceSubplacesTreeView ? PlaceStatus == StatusType.Editing : tree == StoryPlacesTreeView && StoryStatus == StatusType.Editing;
-            bool place = PlaceMenuNode != null;
+            bool pane = LastSelectedTree == PlacesTreeView;
+            bool editing = PlaceTreeEdited;
+            bool place = SelectedItemNode(JournalNodeType.Place) != null;
             toolStripMenuItemViewPlace.Enabled = renamePlaceToolStripMenuItem.Enabled = removeAndDeletePlaceToolStripMenuItem.Enabled = place;
             deletePlaceToolStripMenuItem.Enabled = place && (pane || editing);
             removeAndDeletePlaceToolStripMenuItem.Visible = !pane;
@@ -383,7 +379,7 @@ namespace JaltaVan
 
         private void toolStripMenuItemViewPlace_Click(object sender, EventArgs e)
         {
-            OpenPlace(PlaceMenuNode.ID);
+            OpenPlace(SelectedItemNode(JournalNodeType.Place).ID);
         }
 
         private void toolStripMenuItemNewPlace_Click(object sender, EventArgs e)
@@ -393,25 +389,24 @@ namespace JaltaVan
 
         private void toolStripMenuItemNewSubplace_Click(object sender, EventArgs e)
         {
-            NewPlace(PlaceMenuNode.ID);
+            NewPlace(SelectedItemNode(JournalNodeType.Place).ID);
         }
 
         private void deletePlaceToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.TreeView tree = (System.Windows.Forms.TreeView)PlaceContextMenu.SourceControl;
-            if (tree == PlacesTreeView)
+            if (LastSelectedTree == PlacesTreeView)
             {
-                DeletePlace(PlaceMenuNode.ID);
+                DeletePlace(SelectedItemNode(JournalNodeType.Place).ID);
             }
-            else
+            else if (PlaceTreeEdited)
             {
-                Trees.RemoveNodeFrom(tree.Nodes, PlaceMenuNode.ID);
+                Trees.RemoveNodeFrom(LastSelectedTree.Nodes, SelectedItemNode(JournalNodeType.Place).ID);
             }
         }
 
         private void removeAndDeletePlaceToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DeletePlace(PlaceMenuNode.ID);
+            DeletePlace(SelectedItemNode(JournalNodeType.Place).ID);
         }
 
         /// <summary>
@@ -419,7 +414,7 @@ namespace JaltaVan
         /// </summary>
         private void addPlaceToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.TreeView tree = (System.Windows.Forms.TreeView)PlaceContextMenu.SourceControl;
+            System.Windows.Forms.TreeView tree = LastSelectedTree;
             IDCollection ids = Trees.GetIDs(tree.Nodes);
             List<Place> places = MainJournal.Places.FindAll(p => MainJournal.IsVisible(p) && !ids.Contains(p.ID) && !(tree == PlaceSubplacesTreeView && p == MainPlace));
             foreach (string name in PickerForm.Pick("Add Place", places.ConvertAll(p => p.Name)))

@@ -75,6 +75,7 @@ namespace JaltaVan
             }
             NavigationBar.Enabled = loaded;
             JournalItemTabControl.Enabled = loaded;
+            NewPlaceToolStripButton.Enabled = loaded;
         }
 
         /// <summary>

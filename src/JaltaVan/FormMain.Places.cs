@@ -46,8 +46,13 @@ namespace JaltaVan
             JournalItemTabControl.SelectedTab = PlaceTabPage;
         }
 
+        /// <summary>
+        /// Edits the place as saved (a rename in a tree or a link made elsewhere may have changed
+        /// it since it was shown).
+        /// </summary>
         public void EditPlace()
         {
+            LoadPlace();
             PlaceStatus = StatusType.Editing;
             UpdatePlaceControls();
         }

@@ -22,11 +22,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void addPlaceToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void AttachmentApplyToolStripButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -147,17 +142,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void CancelPlace()
-        {
-            throw new NotImplementedException();
-        }
-
         private void checkBoxSearchLimitDates_CheckedChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void ClosePlace(bool force)
         {
             throw new NotImplementedException();
         }
@@ -167,27 +152,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void contextMenuStripPlace_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void DeletePlace(string id)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void deletePlaceToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void diagrammingToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void EditPlace()
         {
             throw new NotImplementedException();
         }
@@ -227,11 +192,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void newPlaceToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void OpenAttachmentFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -243,21 +203,6 @@ namespace JaltaVan
         }
 
         private void OpenAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void OpenPlace(string id)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PlaceReloadButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public Place PlaceToEdit(string id)
         {
             throw new NotImplementedException();
         }
@@ -282,11 +227,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void removeAndDeletePlaceToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void removeAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -298,11 +238,6 @@ namespace JaltaVan
         }
 
         private void SaveAttachmentAsToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void SavePlace()
         {
             throw new NotImplementedException();
         }
@@ -357,27 +292,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void toolStripMenuItemNewPlace_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void toolStripMenuItemNewSubplace_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void toolStripMenuItemViewPlace_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         public void UpdateAttachmentPlace(string id, string placeID, bool updateOthers)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void UpdatePlacePicture(string id, string pictureID, bool updateOthers)
         {
             throw new NotImplementedException();
         }

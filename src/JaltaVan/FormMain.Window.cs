@@ -76,6 +76,7 @@ namespace JaltaVan
             NavigationBar.Enabled = loaded;
             NewPersonToolStripButton.Enabled = loaded;
             JournalItemTabControl.Enabled = loaded;
+            NewPlaceToolStripButton.Enabled = loaded;
         }
 
         /// <summary>

@@ -12,15 +12,6 @@ namespace JaltaVan
     /// </summary>
     public partial class FormMain : Form
     {
-        public void AddAttachmentDlg(string directory, string filter)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AddAttachmentFromCollectionToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
 
         private void addEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -43,81 +34,6 @@ namespace JaltaVan
         }
 
         private void ApplyEntryChangesButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentApplyToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentCancelToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentCloseToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentDeleteToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentEditToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentHelpToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentOpenFileToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentOpenFolderToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentPlaceComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentPlaceEditButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentPropertiesToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentReloadButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentSecureCheckBox_CheckedChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentsRefreshButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public Attachment AttachmentToEdit(string id)
         {
             throw new NotImplementedException();
         }
@@ -203,11 +119,6 @@ namespace JaltaVan
         }
 
         public void ClosePlace(bool force)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void contextMenuStripAttachment_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -397,16 +308,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void NewAttachmentDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void NewAttachmentToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void newEntryOnThisDateToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -448,21 +349,6 @@ namespace JaltaVan
         }
 
         private void nextViewedEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void OpenAttachmentFileToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void OpenAttachmentLocationToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void OpenAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -697,16 +583,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void RefreshAttachments()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void removeAndDeleteAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void removeAndDeleteEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -727,17 +603,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void removeAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void richTextToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void SaveAttachmentAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -882,11 +748,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void UpdateAttachmentPlace(string id, string placeID, bool updateOthers)
-        {
-            throw new NotImplementedException();
-        }
-
         public void UpdateEntryPlace(string id, string placeID, bool updateOthers)
         {
             throw new NotImplementedException();
@@ -932,11 +793,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void OpenAttachment(string id)
-        {
-            throw new NotImplementedException();
-        }
-
         public void CloseEntry(bool force)
         {
             throw new NotImplementedException();
@@ -952,9 +808,5 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void CloseAttachment(bool force)
-        {
-            throw new NotImplementedException();
-        }
     }
 }

@@ -42,7 +42,7 @@ namespace JaltaVan
             this.AttachmentSizeLabel.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.AttachmentSizeLabel.Location = new System.Drawing.Point(60, 11);
             this.AttachmentSizeLabel.Name = "AttachmentSizeLabel";
-            this.AttachmentSizeLabel.Size = new System.Drawing.Size(307, 13);
+            this.AttachmentSizeLabel.Size = new System.Drawing.Size(307, 14);
             this.AttachmentSizeLabel.TabIndex = 19;
             this.AttachmentSizeLabel.Text = "Name";
             // 
@@ -53,7 +53,7 @@ namespace JaltaVan
             this.AttachmentDateLabel.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.AttachmentDateLabel.Location = new System.Drawing.Point(60, 26);
             this.AttachmentDateLabel.Name = "AttachmentDateLabel";
-            this.AttachmentDateLabel.Size = new System.Drawing.Size(307, 13);
+            this.AttachmentDateLabel.Size = new System.Drawing.Size(307, 14);
             this.AttachmentDateLabel.TabIndex = 24;
             this.AttachmentDateLabel.Text = "Name";
             // 

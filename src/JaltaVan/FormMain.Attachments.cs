@@ -165,6 +165,7 @@ namespace JaltaVan
         {
             ShowPicture(AttachmentPreviewPictureBox, AttachmentStatus == StatusType.Unloaded ? string.Empty : MainAttachment.ID);
             AttachmentNoPreviewLabel.Visible = AttachmentPreviewPictureBox.Image == null;
+            AttachmentNoPreviewLabel.BringToFront();
         }
 
         /// <summary>
@@ -485,7 +486,6 @@ namespace JaltaVan
             {
                 directory = ((Attachment)node.Tag).IsDirectory ? node.ID : Path.GetDirectoryName(node.ID);
             }
-            LastSelectedTree = sender == AddNewAttachmentToolStripMenuItem ? AttachmentMenuTree : LastSelectedTree;
             AddAttachmentDlg(directory, string.Empty);
         }
 

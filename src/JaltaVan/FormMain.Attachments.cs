@@ -434,15 +434,19 @@ namespace JaltaVan
         }
 
         /// <summary>
-        /// Links the attachments to the item whose attachment tree this is (a place, or an entry
-        /// or person: into the tree while it is edited, else to both items at once); false when
-        /// the tree belongs to no open item.
+        /// Links the attachments to the item whose attachment tree this is (a place, entry or
+        /// person: into the tree while it is edited, else to both items at once); false when the
+        /// tree belongs to no open item.
         /// </summary>
         private bool LinkAttachments(System.Windows.Forms.TreeView tree, IDCollection ids)
         {
             if (tree == PlaceAttachmentsTreeView && PlaceStatus != StatusType.Unloaded)
             {
                 AddPlaceAttachments(MainPlace.ID, ids);
+                if (PlaceStatus != StatusType.Editing)
+                {
+                    ids.ForEach(id => UpdateAttachmentPlace(id, MainPlace.ID, true));
+                }
                 return true;
             }
             bool entry = tree == EntryAttachmentsTreeView && EntryStatus != StatusType.Unloaded;

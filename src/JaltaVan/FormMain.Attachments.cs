@@ -77,9 +77,9 @@ namespace JaltaVan
             attachment.DateModified = DateTime.Now;
 
             attachment.EntryIDs = Trees.GetIDs(AttachmentEntriesTreeView.Nodes);
-            MainJournal.AllEntries.ForEach(e => LinkBack(e.AttachmentIDs, attachment.EntryIDs.Contains(e.ID), attachment.ID));
+            MainJournal.AllEntries.ForEach(e => SetLink(e.AttachmentIDs, attachment.ID, attachment.EntryIDs.Contains(e.ID)));
             attachment.PersonIDs = Trees.GetIDs(AttachmentPeopleTreeView.Nodes);
-            MainJournal.People.ForEach(p => LinkBack(p.AttachmentIDs, attachment.PersonIDs.Contains(p.ID), attachment.ID));
+            MainJournal.People.ForEach(p => SetLink(p.AttachmentIDs, attachment.ID, attachment.PersonIDs.Contains(p.ID)));
 
             string placeID = SelectedAttachmentPlaceID();
             if (placeID.Length > 0)
@@ -236,21 +236,6 @@ namespace JaltaVan
         {
             int index = AttachmentPlaceComboBox.SelectedIndex;
             return index > -1 && index < AttachmentPlaceComboBox.Items.Count - 1 ? MainJournal.Places[index].ID : string.Empty;
-        }
-
-        /// <summary>
-        /// Adds the ID to (linked) or removes it from an item's list of links.
-        /// </summary>
-        private static void LinkBack(IDCollection ids, bool linked, string id)
-        {
-            if (!linked)
-            {
-                ids.Remove(id);
-            }
-            else if (!ids.Contains(id))
-            {
-                ids.Add(id);
-            }
         }
 
         private void AttachmentPreviewPictureBox_Resize(object sender, EventArgs e)
@@ -462,8 +447,8 @@ namespace JaltaVan
                 Trees.ReplaceNodeIn(tree.Nodes, attachment.Node, true);
                 if (!editing)
                 {
-                    LinkBack(entry ? MainEntry.AttachmentIDs : MainPerson.AttachmentIDs, true, id);
-                    LinkBack(entry ? attachment.EntryIDs : attachment.PersonIDs, true, entry ? MainEntry.ID : MainPerson.ID);
+                    SetLink(entry ? MainEntry.AttachmentIDs : MainPerson.AttachmentIDs, id, true);
+                    SetLink(entry ? attachment.EntryIDs : attachment.PersonIDs, entry ? MainEntry.ID : MainPerson.ID, true);
                 }
             }
             MainJournal.Changed = true;

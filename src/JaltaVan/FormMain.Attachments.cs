@@ -225,7 +225,6 @@ namespace JaltaVan
                 item.Enabled = loaded;
             }
             AttachmentEditToolStripButton.Enabled = AttachmentStatus == StatusType.Viewing;
-            NewAttachmentToolStripButton.Enabled = MainJournal.Loaded;
             AttachmentPlaceEditButton.Enabled = SelectedAttachmentPlaceID().Length > 0;
         }
 

@@ -75,6 +75,7 @@ namespace JaltaVan
             }
             NavigationBar.Enabled = loaded;
             NewPersonToolStripButton.Enabled = loaded;
+            NewAttachmentToolStripButton.Enabled = loaded;
             JournalItemTabControl.Enabled = loaded;
         }
 

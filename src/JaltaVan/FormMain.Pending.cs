@@ -12,91 +12,7 @@ namespace JaltaVan
     /// </summary>
     public partial class FormMain : Form
     {
-        public void AddAttachmentDlg(string directory, string filter)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AddAttachmentFromCollectionToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void AttachmentApplyToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentCancelToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentCloseToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentDeleteToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentEditToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentHelpToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentOpenFileToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentOpenFolderToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentPlaceComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentPlaceEditButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentPropertiesToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentReloadButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentSecureCheckBox_CheckedChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void AttachmentsRefreshButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public Attachment AttachmentToEdit(string id)
-        {
-            throw new NotImplementedException();
-        }
-
         private void BackupOnComputerToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -147,11 +63,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void contextMenuStripAttachment_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void diagrammingToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -182,31 +93,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void NewAttachmentDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void NewAttachmentToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void OpenAttachmentFileToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void OpenAttachmentLocationToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void OpenAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void plainTextToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -217,27 +103,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void RefreshAttachments()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void removeAndDeleteAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void removeAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void richTextToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void SaveAttachmentAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -292,11 +158,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void UpdateAttachmentPlace(string id, string placeID, bool updateOthers)
-        {
-            throw new NotImplementedException();
-        }
-
         private void videoToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -311,15 +172,10 @@ namespace JaltaVan
         {
             throw new NotImplementedException();
         }
-
-        public void OpenAttachment(string id)
+        public void OpenStory(string id)
         {
             throw new NotImplementedException();
         }
 
-        public void CloseAttachment(bool force)
-        {
-            throw new NotImplementedException();
-        }
     }
 }

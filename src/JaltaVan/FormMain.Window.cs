@@ -75,7 +75,9 @@ namespace JaltaVan
             }
             NavigationBar.Enabled = loaded;
             NewPersonToolStripButton.Enabled = loaded;
+            NewAttachmentToolStripButton.Enabled = loaded;
             JournalItemTabControl.Enabled = loaded;
+            NewPlaceToolStripButton.Enabled = loaded;
         }
 
         /// <summary>

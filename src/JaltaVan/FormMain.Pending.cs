@@ -12,7 +12,6 @@ namespace JaltaVan
     /// </summary>
     public partial class FormMain : Form
     {
-        private void AttachmentApplyToolStripButton_Click(object sender, EventArgs e)
         private void BackupOnComputerToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -172,10 +171,5 @@ namespace JaltaVan
         {
             throw new NotImplementedException();
         }
-        public void OpenStory(string id)
-        {
-            throw new NotImplementedException();
-        }
-
     }
 }

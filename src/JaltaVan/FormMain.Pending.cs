@@ -177,11 +177,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void buttonSearchJournal_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void buttonStoryEntryDown_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -203,11 +198,6 @@ namespace JaltaVan
         }
 
         private void checkBoxEntrySecure_CheckedChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void checkBoxSearchLimitDates_CheckedChanged(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -853,46 +843,6 @@ namespace JaltaVan
         }
 
         private void scanToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void SearchAllCheckBox_CheckedChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void SearchDateTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void SearchHelpButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void SearchStopButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void SearchTextBox_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void SearchWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void SearchWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void SearchWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             throw new NotImplementedException();
         }

@@ -22,11 +22,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void addEntryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void addPersonToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -38,11 +33,6 @@ namespace JaltaVan
         }
 
         private void addStoryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void ApplyEntryChangesButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -162,11 +152,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void buttonEntryEditMoods_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void buttonStoryEntryDown_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -177,17 +162,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void CancelEntryEditButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         public void CancelPlace()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void checkBoxEntrySecure_CheckedChanged(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -198,11 +173,6 @@ namespace JaltaVan
         }
 
         private void contextMenuStripAttachment_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void contextMenuStripEntryTree_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -218,16 +188,6 @@ namespace JaltaVan
         }
 
         private void contextMenuStripStories_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void DeleteEntryButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void deleteEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -257,92 +217,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void EditEntryButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         public void EditPlace()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntriesMonthCalendar_DateSelected(object sender, System.Windows.Forms.DateRangeEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntriesMonthCalendar_MouseDown_1(object sender, System.Windows.Forms.MouseEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryCalendarContextMenuStrip_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryCloseToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryHelpButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryMoodsImageComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryPlaceComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryPlaceEditButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryPropertiesButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void entryPropertiesToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryReloadButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryStoryComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryStoryNextButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryStoryOpenButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void EntryStoryPreviousButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        public Entry EntryToEdit(string id)
         {
             throw new NotImplementedException();
         }
@@ -353,16 +228,6 @@ namespace JaltaVan
         }
 
         private void exportToolStripMenuItem1_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void firstEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void FullScreenToolStripButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -382,32 +247,12 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void lastEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void NewAttachmentDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
 
         private void NewAttachmentToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void newEntryOnThisDateToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void newEntryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void newPageToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -432,16 +277,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void nextEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void nextViewedEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void OpenAttachmentFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -453,11 +288,6 @@ namespace JaltaVan
         }
 
         private void OpenAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void openEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -677,27 +507,12 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void previousEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void previousViewedEntryToolStripButton_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         public void RefreshAttachments()
         {
             throw new NotImplementedException();
         }
 
         private void removeAndDeleteAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void removeAndDeleteEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -738,11 +553,6 @@ namespace JaltaVan
         }
 
         private void scanToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void startNewEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -837,11 +647,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void UpdateEntryPlace(string id, string placeID, bool updateOthers)
-        {
-            throw new NotImplementedException();
-        }
-
         public void UpdatePlacePicture(string id, string pictureID, bool updateOthers)
         {
             throw new NotImplementedException();
@@ -867,11 +672,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        public void OpenEntry(string id)
-        {
-            throw new NotImplementedException();
-        }
-
         public void OpenStory(string id)
         {
             throw new NotImplementedException();
@@ -883,11 +683,6 @@ namespace JaltaVan
         }
 
         public void OpenAttachment(string id)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void CloseEntry(bool force)
         {
             throw new NotImplementedException();
         }

@@ -132,46 +132,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void BackupOnComputerToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void BackupSettingsToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void BackupTimer_Tick(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void backupToCDToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void BackupToToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void BackupWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void BackupWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void BackupWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void buttonEntryEditMoods_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -392,11 +352,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void exportToolStripMenuItem1_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void firstEntryToolStripButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -408,11 +363,6 @@ namespace JaltaVan
         }
 
         private void hTMLToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void importToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -963,11 +913,6 @@ namespace JaltaVan
         }
 
         public Story StoryToEdit(string id)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void syncToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }

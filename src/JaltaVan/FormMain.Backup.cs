@@ -202,13 +202,10 @@ namespace JaltaVan
                 }
                 if (dialog.FileName.EndsWith(".zip", StringComparison.OrdinalIgnoreCase))
                 {
-                    using (FolderBrowserDialog folder = new FolderBrowserDialog())
+                    string folder = AskFolder("The folder to restore the journal into");
+                    if (folder != null)
                     {
-                        folder.Description = "The folder to restore the journal into";
-                        if (folder.ShowDialog(this) == DialogResult.OK)
-                        {
-                            RestoreBackup(dialog.FileName, folder.SelectedPath);
-                        }
+                        RestoreBackup(dialog.FileName, folder);
                     }
                     return;
                 }
@@ -231,12 +228,17 @@ namespace JaltaVan
         }
 
         /// <summary>
-        /// Unzips a backup into the folder and opens the journal there.
+        /// Unzips a backup into the folder and opens the journal there, asking its password until
+        /// it is right (Cancel opens it without its secure items).
         /// </summary>
         public void RestoreBackup(string zipFile, string folder)
         {
             new FastZip().ExtractZip(zipFile, folder, null);
-            throw new NotImplementedException();
+            string password = string.Empty;
+            while (CloseJournal() && !LoadJournal(folder, password))
+            {
+                password = PromptForm.Ask("Restore", "The password of the restored journal:", string.Empty, true);
+            }
         }
 
         /// <summary>
@@ -313,19 +315,15 @@ namespace JaltaVan
                 }
             }
             MainJournal.Changed = true;
-            FillEntries();
-            FillPages();
+            FillJournal();
         }
 
         private void syncToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            using (FolderBrowserDialog folder = new FolderBrowserDialog())
+            string folder = AskFolder("The folder to sync the journal with");
+            if (folder != null)
             {
-                folder.Description = "The folder to sync the journal with";
-                if (folder.ShowDialog(this) == DialogResult.OK)
-                {
-                    SyncWith(folder.SelectedPath);
-                }
+                SyncWith(folder);
             }
         }
 
@@ -342,7 +340,7 @@ namespace JaltaVan
             folder = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar);
             CopyNewer(MainJournal.Directory, folder);
             CopyNewer(folder, MainJournal.Directory);
-            throw new NotImplementedException();
+            JournalReloadButton_Click(this, EventArgs.Empty);
         }
 
         /// <summary>

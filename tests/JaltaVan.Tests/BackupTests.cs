@@ -42,7 +42,8 @@ namespace JaltaVan.Tests
                 Assert.NotEqual("Never", Field<ToolStripStatusLabel>(form, "BackupLastToolStripStatusLabel").Text);
 
                 string folder = NewFolder();
-                Call(form, "RestoreBackup", zip, folder);
+                // The journal changed (its last backup): not saved when it is closed.
+                Answering(dialog => Click(dialog, "No"), () => Call(form, "RestoreBackup", zip, folder));
                 Assert.Equal(folder, form.MainJournal.Directory);
                 Assert.Equal(new[] { "Rome" }, form.MainJournal.Entries.Select(e => e.Name));
                 form.Close();
@@ -77,6 +78,7 @@ namespace JaltaVan.Tests
                     Assert.Equal(new[] { travel.ID }, entry.CategoryIDs);
                     Assert.Equal(new DateTime(2005, 3, 4, 10, 20, 30), entry.DateCreated);
                 }
+                form.MainJournal.Changed = false;
                 form.Close();
             }
         }

@@ -25,18 +25,20 @@ namespace JaltaVan
         /// </summary>
         private class BackupSettings
         {
-            [Description("The folder that backups go to, each in a file named by its date.")]
+            [DisplayName("Backup folder"), Description("The folder that backups go to, each in a file named by its date.")]
             public string Folder { get; set; }
 
-            [Description("Days between automatic backups to the folder (0: none).")]
+            [DisplayName("Interval (days)"), Description("Days between automatic backups to the folder (0: none).")]
             public int IntervalDays { get; set; }
         }
 
         /// <summary>
-        /// Starts the backup timer with the window; each tick keeps the backup labels up to date.
+        /// Starts the backup timer with the window (each tick keeps the backup labels up to date)
+        /// and enables Import/Restore, which a backup can be restored with while no journal is open.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
+            importMainMenu.Enabled = true;
             BackupTimer.Interval = 1000;
             BackupTimer.Start();
             base.OnLoad(e);
@@ -130,7 +132,7 @@ namespace JaltaVan
 
         /// <summary>
         /// Zips every file of the journal folder (argument: folder, zip file, burn), reporting
-        /// each file; the result is what the CD burner said, or null.
+        /// each file; a zip burnt to CD is deleted, and the result is what the CD burner said.
         /// </summary>
         private void BackupWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -150,7 +152,11 @@ namespace JaltaVan
                     }
                 }
             }
-            e.Result = (bool)args[2] ? CDBurner.Drive.Burn(zipFile) : null;
+            if ((bool)args[2])
+            {
+                e.Result = CDBurner.Drive.Burn(zipFile);
+                File.Delete(zipFile);
+            }
         }
 
         private void BackupWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -207,6 +213,11 @@ namespace JaltaVan
                     {
                         RestoreBackup(dialog.FileName, folder);
                     }
+                    return;
+                }
+                if (!MainJournal.Loaded)
+                {
+                    MessageBox.Show("Open the journal to import into first.", "Import", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 XmlJournalMap map = new XmlJournalMap();

@@ -224,12 +224,13 @@ namespace JaltaVan
                 map.File = new FileInfo(dialog.FileName);
                 map.LoadDoc(true);
                 string password = map.AskForPassword || map.PasswordHash.Length > 0 ? PromptForm.Ask("Import", "The password of the old journal \"" + map.JournalName + "\":", string.Empty, true) : string.Empty;
+                if (password == null)
+                {
+                    return;
+                }
                 try
                 {
-                    if (password != null)
-                    {
-                        ImportOldJournal(dialog.FileName, password);
-                    }
+                    ImportOldJournal(dialog.FileName, password);
                 }
                 catch (System.Security.Cryptography.CryptographicException)
                 {
@@ -291,7 +292,7 @@ namespace JaltaVan
             for (int i = 0; i < olds.Count; i++)
             {
                 XmlJournalEntry x = olds[i];
-                EntryCollection items = x.EntryType == Xjs.Core.EntryType.Page ? MainJournal.Pages : MainJournal.Entries;
+                EntryCollection items = x.EntryType == EntryType.Page ? MainJournal.Pages : MainJournal.Entries;
                 Entry entry = items.New;
                 entry.Name = subjects[i];
                 entry.DateCreated = x.DateCreated;

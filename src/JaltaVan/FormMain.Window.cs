@@ -67,7 +67,7 @@ namespace JaltaVan
                 JournalSaveToolStripButton, JournalCloseToolStripButton, JournalReloadButton, newEntryMainToolStrip,
                 syncJournalToolStripSplitButton, SearchToolStripTextBox, SearchToolStripButton,
                 firstEntryToolStripButton, previousEntryToolStripButton, nextEntryToolStripButton, lastEntryToolStripButton,
-                previousViewedEntryToolStripButton, nextViewedEntryToolStripButton, newEntryTray, newPageTray, settingsToolStripMenuItem
+                previousViewedEntryToolStripButton, nextViewedEntryToolStripButton, newEntryTray, newPageTray, settingsToolStripMenuItem, EntryNewToolStripButton
             };
             foreach (ToolStripItem item in items)
             {
@@ -75,7 +75,9 @@ namespace JaltaVan
             }
             NavigationBar.Enabled = loaded;
             NewPersonToolStripButton.Enabled = loaded;
+            NewAttachmentToolStripButton.Enabled = loaded;
             JournalItemTabControl.Enabled = loaded;
+            NewPlaceToolStripButton.Enabled = loaded;
         }
 
         /// <summary>

@@ -12,46 +12,6 @@ namespace JaltaVan
     /// </summary>
     public partial class FormMain : Form
     {
-        private void BackupOnComputerToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void BackupSettingsToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void BackupTimer_Tick(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void backupToCDToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void BackupToToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void BackupWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void BackupWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void BackupWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void diagrammingToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -62,17 +22,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void exportToolStripMenuItem1_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void hTMLToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void importToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -98,11 +48,6 @@ namespace JaltaVan
         }
 
         private void scanToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void syncToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }

@@ -67,17 +67,15 @@ namespace JaltaVan
                 JournalSaveToolStripButton, JournalCloseToolStripButton, JournalReloadButton, newEntryMainToolStrip,
                 syncJournalToolStripSplitButton, SearchToolStripTextBox, SearchToolStripButton,
                 firstEntryToolStripButton, previousEntryToolStripButton, nextEntryToolStripButton, lastEntryToolStripButton,
-                previousViewedEntryToolStripButton, nextViewedEntryToolStripButton, newEntryTray, newPageTray, settingsToolStripMenuItem, EntryNewToolStripButton
+                previousViewedEntryToolStripButton, nextViewedEntryToolStripButton, newEntryTray, newPageTray, settingsToolStripMenuItem, EntryNewToolStripButton,
+                StoryNewToolStripButton, NewPlaceToolStripButton, NewPersonToolStripButton, NewAttachmentToolStripButton
             };
             foreach (ToolStripItem item in items)
             {
                 item.Enabled = loaded;
             }
             NavigationBar.Enabled = loaded;
-            NewPersonToolStripButton.Enabled = loaded;
-            NewAttachmentToolStripButton.Enabled = loaded;
             JournalItemTabControl.Enabled = loaded;
-            NewPlaceToolStripButton.Enabled = loaded;
         }
 
         /// <summary>

@@ -76,9 +76,9 @@ namespace JaltaVan
             attachment.Secure = AttachmentSecureCheckBox.Checked;
             attachment.DateModified = DateTime.Now;
 
-            attachment.EntryIDs = Trees.GetIDs(AttachmentEntriesTreeView.Nodes);
+            attachment.EntryIDs = TagIDs(AttachmentEntriesTreeView, attachment.EntryIDs, MainJournal.AllEntries);
             MainJournal.AllEntries.ForEach(e => SetLink(e.AttachmentIDs, attachment.ID, attachment.EntryIDs.Contains(e.ID)));
-            attachment.PersonIDs = Trees.GetIDs(AttachmentPeopleTreeView.Nodes);
+            attachment.PersonIDs = TagIDs(AttachmentPeopleTreeView, attachment.PersonIDs, MainJournal.People);
             MainJournal.People.ForEach(p => SetLink(p.AttachmentIDs, attachment.ID, attachment.PersonIDs.Contains(p.ID)));
 
             string placeID = SelectedAttachmentPlaceID();
@@ -170,22 +170,11 @@ namespace JaltaVan
 
         /// <summary>
         /// While editing the tree keeps its pending items; otherwise it shows the saved IDs (none
-        /// when unloaded). Items hidden in low security are left out.
+        /// when unloaded).
         /// </summary>
         private void FillAttachmentTree(System.Windows.Forms.TreeView tree, IJournalItemCollection items, IDCollection saved)
         {
-            IDCollection ids = AttachmentStatus == StatusType.Editing ? Trees.GetIDs(tree.Nodes) : saved ?? new IDCollection();
-            tree.BeginUpdate();
-            tree.Nodes.Clear();
-            foreach (string id in ids)
-            {
-                IJournalItem item = items.GetItem(id);
-                if (MainJournal.IsVisible(item))
-                {
-                    tree.Nodes.Add(item.Node);
-                }
-            }
-            tree.EndUpdate();
+            FillTagTree(tree, items, AttachmentStatus == StatusType.Editing ? Trees.GetIDs(tree.Nodes) : saved ?? new IDCollection());
         }
 
         /// <summary>

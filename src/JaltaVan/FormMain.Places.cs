@@ -275,6 +275,7 @@ namespace JaltaVan
 
             PlaceMediaImagePictureBox.Image = null;
             PlaceMediaVideoPreviewPictureBox.Image = null;
+            SizeToolStripStatusLabel.Text = string.Empty;
             PlaceMediaImagePictureBox.Tag = PlaceMediaVideoPreviewPictureBox.Tag = PlaceMediaAudioToolStripButton.Tag = null;
 
             FillPlaceRegion();

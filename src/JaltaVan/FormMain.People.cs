@@ -632,7 +632,7 @@ namespace JaltaVan
         {
             if (file != null)
             {
-                Process.Start(((Attachment)file).FileInfo.FullName);
+                OpenOnDesktop(((Attachment)file).FileInfo.FullName);
             }
         }
 

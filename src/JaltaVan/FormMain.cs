@@ -175,7 +175,7 @@ namespace JaltaVan
         {
             if (PlaceMediaVideoPreviewPictureBox.Tag != null)
             {
-                Process.Start(((Attachment)PlaceMediaVideoPreviewPictureBox.Tag).FileInfo.FullName);
+                OpenOnDesktop(((Attachment)PlaceMediaVideoPreviewPictureBox.Tag).FileInfo.FullName);
             }
         }
 
@@ -183,7 +183,7 @@ namespace JaltaVan
         {
             if (PlaceMediaAudioToolStripButton.Tag != null)
             {
-                Process.Start(((Attachment)PlaceMediaAudioToolStripButton.Tag).FileInfo.FullName);
+                OpenOnDesktop(((Attachment)PlaceMediaAudioToolStripButton.Tag).FileInfo.FullName);
             }
         }
 

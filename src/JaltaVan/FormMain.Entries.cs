@@ -268,6 +268,7 @@ namespace JaltaVan
             ShowEntry();
             FillEntries();
             FillPages();
+            FillStoryEntries();
             FillEntryCalendar();
             FillRecentlyViewedEntries();
         }

@@ -119,6 +119,10 @@ namespace JaltaVan
             {
                 FillPlaceStories();
             }
+            if (EntryStatus == StatusType.Viewing)
+            {
+                ShowEntry();
+            }
 
             ShowStory(StatusType.Viewing);
             FillStories();

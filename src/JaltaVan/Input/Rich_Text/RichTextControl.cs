@@ -1,0 +1,67 @@
+using System;
+using System.Windows.Forms;
+
+namespace JaltaVan.Input.Rich_Text
+{
+    /// <summary>
+    /// An entry written as rich text, stored as an .rtf file.
+    /// </summary>
+    public class RichTextControl : InputControl
+    {
+        private RichTextBox textBox = new RichTextBox();
+
+        public RichTextControl()
+        {
+            this.textBox.Dock = DockStyle.Fill;
+            this.Controls.Add(this.textBox);
+        }
+
+        public override InputType InputName
+        {
+            get
+            {
+                return InputType.RichText;
+            }
+        }
+
+        protected override string FileEx
+        {
+            get
+            {
+                return ".rtf";
+            }
+        }
+
+        public override string TextContent
+        {
+            get
+            {
+                return this.textBox.Text;
+            }
+            set
+            {
+                this.textBox.Text = value;
+            }
+        }
+
+        protected override void LoadFile(string path)
+        {
+            this.textBox.LoadFile(path);
+        }
+
+        protected override void SaveFile(string path)
+        {
+            this.textBox.SaveFile(path);
+        }
+
+        protected override void ShowStatus(bool editing)
+        {
+            this.textBox.ReadOnly = !editing;
+        }
+
+        public override void StartNew()
+        {
+            this.textBox.Clear();
+        }
+    }
+}

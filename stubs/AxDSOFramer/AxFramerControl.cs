@@ -1,0 +1,107 @@
+// Stands in for the Office document frame (the DSOFramer ActiveX control, AxDSOFramer.AxFramerControl)
+// that hosts an Excel, Word, PowerPoint or Visio document: no Office here, so the frame holds the
+// document file itself, shows its name and size, and Open, CreateNew, Save and Close act on that
+// file for real (CreateNew makes an empty file). Only the members that the input controls call.
+
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace AxDSOFramer
+{
+    /// <summary>
+    /// The document frame: shows which document file it holds.
+    /// </summary>
+    public class AxFramerControl : Label, ISupportInitialize
+    {
+        private string document;
+        private string kind;
+
+        /// <summary>
+        /// Shows that no document is open.
+        /// </summary>
+        public AxFramerControl()
+        {
+            this.TextAlign = ContentAlignment.MiddleCenter;
+            this.BorderStyle = BorderStyle.Fixed3D;
+            this.Close();
+        }
+
+        /// <summary>
+        /// The saved state of the ActiveX control; the stand-in keeps none (null from the resources).
+        /// </summary>
+        public AxHost.State OcxState { get; set; }
+
+        public DSOFramer.dsoFrameHookPolicy FrameHookPolicy { get; set; }
+
+        public DSOFramer.dsoActivationPolicy ActivationPolicy { get; set; }
+
+        public bool EventsEnabled { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        /// <summary>
+        /// Turns a command of the frame's file menu on or off; the stand-in has no file menu.
+        /// </summary>
+        public void set_EnableFileCommand(DSOFramer.dsoFileCommandType item, bool enabled)
+        {
+        }
+
+        public void Activate()
+        {
+        }
+
+        /// <summary>
+        /// Opens the document file.
+        /// </summary>
+        public void Open(object document)
+        {
+            this.Hold((string)document, Path.GetExtension((string)document));
+        }
+
+        /// <summary>
+        /// Creates a new, empty document of the given kind (e.g. "Excel.Sheet") in a temporary file.
+        /// </summary>
+        public void CreateNew(object progId)
+        {
+            this.Hold(Path.GetTempFileName(), (string)progId);
+        }
+
+        /// <summary>
+        /// Writes the open document to the file (a copy of the document file).
+        /// </summary>
+        public void Save(object saveAsDocument, object overwriteExisting, object webUsername, object webPassword)
+        {
+            string path = Path.GetFullPath((string)saveAsDocument);
+            if (path != Path.GetFullPath(this.document))
+            {
+                File.Copy(this.document, path, (bool)overwriteExisting);
+            }
+            this.Hold(path, this.kind);
+        }
+
+        /// <summary>
+        /// Closes the document.
+        /// </summary>
+        public void Close()
+        {
+            this.document = null;
+            this.Text = "Office document frame (stand-in): no document open";
+        }
+
+        private void Hold(string path, string kind)
+        {
+            this.document = path;
+            this.kind = kind;
+            this.Text = "Office document frame (stand-in)\r\n" + kind + " document: " + Path.GetFileName(path) + ", " + new FileInfo(path).Length + " bytes";
+        }
+    }
+}

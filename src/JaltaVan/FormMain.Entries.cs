@@ -27,6 +27,36 @@ namespace JaltaVan
             InputInterface input;
             switch (type)
             {
+                case InputType.RichText:
+                    input = new Input.Rich_Text.RichTextControl();
+                    break;
+                case InputType.Ink:
+                    input = new Input.Ink.InkControl();
+                    break;
+                case InputType.Imaging:
+                    input = new Input.Imaging.ImagingControl();
+                    break;
+                case InputType.Html:
+                    input = new Input.Html.HtmlControl();
+                    break;
+                case InputType.Voice:
+                    input = new Input.Voice.VoiceControl();
+                    break;
+                case InputType.Video:
+                    input = new Input.Video.VideoControl();
+                    break;
+                case InputType.Word:
+                    input = new Input.Word.WordControl();
+                    break;
+                case InputType.Excel:
+                    input = new Input.Excel.ExcelControl();
+                    break;
+                case InputType.PowerPoint:
+                    input = new Input.PowerPoint.PowerPointControl();
+                    break;
+                case InputType.Diagramming:
+                    input = new Input.Diagramming.DiagrammingControl();
+                    break;
                 default:
                     input = new PlainTextControl();
                     break;
@@ -49,6 +79,7 @@ namespace JaltaVan
             EntryInput = input;
             input.Control.Dock = DockStyle.Fill;
             EntryInputArea.Controls.Add(input.Control);
+            CheckEntryInputType();
         }
 
         #endregion

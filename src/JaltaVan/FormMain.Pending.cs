@@ -292,11 +292,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void diagrammingToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void EditEntryButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -387,11 +382,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void excelToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void exportToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -407,17 +397,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void hTMLToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void importToolStripMenuItem1_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void inkToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -767,16 +747,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void plainTextToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void powerPointToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void previousEntryToolStripButton_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -827,11 +797,6 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void richTextToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
@@ -848,11 +813,6 @@ namespace JaltaVan
         }
 
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void scanToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }
@@ -1072,22 +1032,7 @@ namespace JaltaVan
             throw new NotImplementedException();
         }
 
-        private void videoToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
         private void viewToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void voiceToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void wordToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException();
         }

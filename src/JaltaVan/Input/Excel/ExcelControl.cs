@@ -12,7 +12,7 @@ using Microsoft.Win32;
 using JaltaVan.Core;
 using JaltaVan.Input;
 using JaltaVan.Tools;
-using JaltaVan.Tools.SharpZipLib.Zip;
+using ICSharpCode.SharpZipLib.Zip;
 
 #endregion
 
@@ -530,7 +530,7 @@ namespace JaltaVan.Input.Excel
             ZipFile zip_file = ZipFile.Create(dest);
             zip_file.BeginUpdate();
             zip_file.Password = this.entry.Owner.journal.Password;
-            zip_file.Add(source, true, this.ProgramName + this.FileEx);
+            zip_file.Add(source, this.ProgramName + this.FileEx);
             zip_file.CommitUpdate();
             zip_file.Close();
         }

@@ -229,6 +229,19 @@ namespace JaltaVan.Input.Plain_Text
             return searchArgs.Values.Exists(value => text.Contains(value));
         }
 
+        /// <summary>
+        /// Takes the entry from the control of its old input type, keeping its text; the old
+        /// control's content is deleted.
+        /// </summary>
+        public void SwitchFrom(InputInterface oldInterface)
+        {
+            this.MainForm = oldInterface.MainForm;
+            this.entry = oldInterface.Entry;
+            this.TextContent = oldInterface.TextContent;
+            this.Status = oldInterface.Status;
+            oldInterface.Delete();
+        }
+
         private string FileFor(string extension)
         {
             return Path.Combine(this.entry.ContentDirectory, FileSystem.ToValidFileName(this.entry.ID) + extension);

@@ -17,7 +17,6 @@ namespace AxDSOFramer
     public class AxFramerControl : Label, ISupportInitialize
     {
         private string document;
-        private string kind;
 
         /// <summary>
         /// Shows that no document is open.
@@ -64,7 +63,7 @@ namespace AxDSOFramer
         /// </summary>
         public void Open(object document)
         {
-            this.Hold((string)document, Path.GetExtension((string)document));
+            this.Hold((string)document, Path.GetFileName((string)document));
         }
 
         /// <summary>
@@ -72,7 +71,7 @@ namespace AxDSOFramer
         /// </summary>
         public void CreateNew(object progId)
         {
-            this.Hold(Path.GetTempFileName(), (string)progId);
+            this.Hold(Path.GetTempFileName(), "New " + progId);
         }
 
         /// <summary>
@@ -85,7 +84,7 @@ namespace AxDSOFramer
             {
                 File.Copy(this.document, path, (bool)overwriteExisting);
             }
-            this.Hold(path, this.kind);
+            this.Hold(path, Path.GetFileName(path));
         }
 
         /// <summary>
@@ -97,11 +96,10 @@ namespace AxDSOFramer
             this.Text = "Office document frame (stand-in): no document open";
         }
 
-        private void Hold(string path, string kind)
+        private void Hold(string path, string name)
         {
             this.document = path;
-            this.kind = kind;
-            this.Text = "Office document frame (stand-in)\r\n" + kind + " document: " + Path.GetFileName(path) + ", " + new FileInfo(path).Length + " bytes";
+            this.Text = "Office document frame (stand-in)\r\n" + name + ", " + new FileInfo(path).Length + " bytes";
         }
     }
 }

@@ -123,7 +123,7 @@ namespace JaltaVan
 
         /// <summary>
         /// Brings back the input type and content that the open entry had before it was switched in
-        /// the edit being cancelled, and shows them.
+        /// an edit that was not applied.
         /// </summary>
         public void CancelEntryInputSwitch()
         {
@@ -137,14 +137,11 @@ namespace JaltaVan
             }
             MainEntry.InputType = switchedFromType;
             MainEntry.Content = switchedFromContent;
-            InputInterface input = CreateInputControl(switchedFromType);
-            input.Entry = MainEntry;
-            HostEntryInput(input);
             KeepEntryInput();
         }
 
         /// <summary>
-        /// Forgets the input type and content the entry had before a switch (once it was applied).
+        /// Forgets the input type and content the entry had before a switch, once it was applied.
         /// </summary>
         public void KeepEntryInput()
         {

@@ -47,6 +47,12 @@ namespace JaltaVan.Input.Rich_Text
         protected override void LoadFile(string path)
         {
             this.textBox.LoadFile(path);
+            // Mono ends the file's last line with \par, which reads back as one more line break.
+            if (this.textBox.Text.EndsWith("\n"))
+            {
+                this.textBox.Select(this.textBox.TextLength - 1, 1);
+                this.textBox.SelectedText = String.Empty;
+            }
         }
 
         protected override void SaveFile(string path)

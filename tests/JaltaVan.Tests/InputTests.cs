@@ -1,0 +1,74 @@
+using System;
+using System.Windows.Forms;
+using JaltaVan.Core;
+using JaltaVan.Input;
+using JaltaVan.Input.Plain_Text;
+using JaltaVan.Input.Rich_Text;
+using Xunit;
+
+namespace JaltaVan.Tests
+{
+    public class InputTests
+    {
+        /// <summary>
+        /// A window on a new journal with an applied plain text entry holding the text, opened
+        /// for editing and switched to rich text.
+        /// </summary>
+        private static FormMain EditSwitchedToRichText(string directory, string text)
+        {
+            FormMain form = new FormMain();
+            form.Show();
+            form.MainJournal = Journal.Create(directory, "Inputs", string.Empty);
+            TestUi.Handler(form, "startNewEntryToolStripMenuItem_Click");
+            form.EntryInput.TextContent = text;
+            TestUi.Handler(form, "ApplyEntryChangesButton_Click");
+            TestUi.Handler(form, "EditEntryButton_Click");
+            TestUi.Handler(form, "richTextToolStripMenuItem_Click");
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>
+        /// Closes the entry and opens it again from the journal as saved on disk.
+        /// </summary>
+        private static void Reopen(FormMain form, string directory)
+        {
+            string id = form.MainEntry.ID;
+            form.MainJournal.Save();
+            form.CloseEntry(true);
+            form.MainJournal = Journal.Load(directory);
+            form.OpenEntry(id);
+        }
+
+        [Fact]
+        public void SwitchedToRichTextKeepsTheTextAndReopensAsRichText()
+        {
+            string directory = TestUi.NewFolder();
+            using (FormMain form = EditSwitchedToRichText(directory, "Rain all day"))
+            {
+                Assert.IsType<RichTextControl>(form.EntryInput);
+                Assert.Equal("Rain all day", form.EntryInput.TextContent);
+                TestUi.Handler(form, "ApplyEntryChangesButton_Click");
+                Reopen(form, directory);
+                Assert.Equal(InputType.RichText, form.MainEntry.InputType);
+                Assert.IsType<RichTextControl>(form.EntryInput);
+                Assert.Equal("Rain all day", form.EntryInput.TextContent);
+                Assert.True(TestUi.Field<ToolStripMenuItem>(form, "EntryInputRichTextMenuItem").Checked);
+            }
+        }
+
+        [Fact]
+        public void CancelledSwitchLeavesPlainText()
+        {
+            string directory = TestUi.NewFolder();
+            using (FormMain form = EditSwitchedToRichText(directory, "Rain all day"))
+            {
+                TestUi.Handler(form, "CancelEntryEditButton_Click");
+                Reopen(form, directory);
+                Assert.Equal(InputType.PlainText, form.MainEntry.InputType);
+                Assert.IsType<PlainTextControl>(form.EntryInput);
+                Assert.Equal("Rain all day", form.EntryInput.TextContent);
+            }
+        }
+    }
+}

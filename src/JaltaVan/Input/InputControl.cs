@@ -17,7 +17,6 @@ namespace JaltaVan.Input
         private Entry entry;
         private StatusType status;
         private ToolStrip strip;
-        private ToolStripLabel note = new ToolStripLabel();
 
         /// <summary>
         /// The control shown in the Entry tab.
@@ -249,28 +248,29 @@ namespace JaltaVan.Input
         {
             if (this.strip == null)
             {
-                this.strip = new ToolStrip(this.note);
+                this.strip = new ToolStrip();
                 this.Controls.Add(this.strip);
             }
             ToolStripButton button = new ToolStripButton(text, null, click);
-            this.strip.Items.Insert(this.strip.Items.Count - 1, button);
+            this.strip.Items.Add(button);
             return button;
         }
 
         /// <summary>
-        /// Captures the device's image or recording as the working copy and shows it; the tool
-        /// strip tells what the device said.
+        /// Captures the device's image or recording as the working copy and shows it; returns
+        /// what the device said.
         /// </summary>
-        protected void Capture(Devices.CaptureDevice device)
+        protected string Capture(Devices.CaptureDevice device)
         {
             try
             {
-                this.note.Text = device.Capture(this.TempLocation);
+                string said = device.Capture(this.TempLocation);
                 this.LoadFile(this.TempLocation);
+                return said;
             }
             catch (IOException ex)
             {
-                this.note.Text = ex.Message;
+                return ex.Message;
             }
         }
     }

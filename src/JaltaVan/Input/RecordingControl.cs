@@ -19,7 +19,7 @@ namespace JaltaVan.Input
             this.info.Dock = DockStyle.Fill;
             this.info.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Controls.Add(this.info);
-            this.recordButton = this.AddButton("Record", delegate { this.Capture(this.Device); });
+            this.recordButton = this.AddButton("Record", delegate { this.info.Text += "\r\n" + this.Capture(this.Device); });
             this.AddButton("Play", delegate
             {
                 if (File.Exists(this.TempLocation))

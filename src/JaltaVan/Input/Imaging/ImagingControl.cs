@@ -19,7 +19,7 @@ namespace JaltaVan.Input.Imaging
         {
             this.picture.Dock = DockStyle.Fill;
             this.Controls.Add(this.picture);
-            this.scanButton = this.AddButton("Scan", delegate { this.Capture(CaptureDevice.Scanner); });
+            this.scanButton = this.AddButton("Scan", delegate { this.picture.ImageText = this.Capture(CaptureDevice.Scanner); });
         }
 
         public override InputType InputName

@@ -154,10 +154,12 @@ namespace JaltaVan
 
         /// <summary>
         /// Checks the Input menu's item of the shown control's input type (the items are in the
-        /// order of InputType).
+        /// order of InputType). Diagramming, hidden by the designer, is offered where Visio is
+        /// installed.
         /// </summary>
         public void CheckEntryInputType()
         {
+            diagrammingToolStripMenuItem.Visible = DiagrammingControl.Available;
             for (int i = 0; i < EntryInputDropDownButton.DropDownItems.Count; i++)
             {
                 ((ToolStripMenuItem)EntryInputDropDownButton.DropDownItems[i]).Checked = EntryInput != null && i == (int)EntryInput.InputName;

@@ -19,7 +19,11 @@ namespace JaltaVan.Input
             this.info.Dock = DockStyle.Fill;
             this.info.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Controls.Add(this.info);
-            this.recordButton = this.AddButton("Record", delegate { this.info.Text += "\r\n" + this.Capture(this.Device); });
+            this.recordButton = this.AddButton("Record", delegate
+            {
+                string said = this.Capture(this.Device);
+                this.info.Text += "\r\n" + said;
+            });
             this.AddButton("Play", delegate
             {
                 if (File.Exists(this.TempLocation))

@@ -33,16 +33,31 @@ namespace AxDSOFramer
         /// </summary>
         public AxHost.State OcxState { get; set; }
 
+        /// <summary>
+        /// How the frame hooks its parent window; kept only.
+        /// </summary>
         public DSOFramer.dsoFrameHookPolicy FrameHookPolicy { get; set; }
 
+        /// <summary>
+        /// When the document is activated; kept only.
+        /// </summary>
         public DSOFramer.dsoActivationPolicy ActivationPolicy { get; set; }
 
+        /// <summary>
+        /// Whether the frame raises events; kept only.
+        /// </summary>
         public bool EventsEnabled { get; set; }
 
+        /// <summary>
+        /// Designer initialisation; nothing to do.
+        /// </summary>
         public void BeginInit()
         {
         }
 
+        /// <summary>
+        /// Designer initialisation; nothing to do.
+        /// </summary>
         public void EndInit()
         {
         }
@@ -54,6 +69,9 @@ namespace AxDSOFramer
         {
         }
 
+        /// <summary>
+        /// Activates the document; the stand-in has nothing to activate.
+        /// </summary>
         public void Activate()
         {
         }

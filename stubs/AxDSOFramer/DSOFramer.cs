@@ -3,18 +3,27 @@
 
 namespace DSOFramer
 {
+    /// <summary>
+    /// How the frame hooks its parent window.
+    /// </summary>
     public enum dsoFrameHookPolicy
     {
         dsoDefaultBehavior,
         dsoFramerAlways
     }
 
+    /// <summary>
+    /// When the frame activates its document.
+    /// </summary>
     public enum dsoActivationPolicy
     {
         dsoDefaultBehavior,
         dsoFramerAlways
     }
 
+    /// <summary>
+    /// The commands of the frame's file menu.
+    /// </summary>
     public enum dsoFileCommandType
     {
         dsoFileNew,

@@ -12,8 +12,17 @@ namespace Devices
     /// </summary>
     public class CaptureDevice
     {
+        /// <summary>
+        /// The scanner: captures an image.
+        /// </summary>
         public static readonly CaptureDevice Scanner = new CaptureDevice("scanner", "JALTAVAN_SCANNER");
+        /// <summary>
+        /// The microphone: captures a sound recording.
+        /// </summary>
         public static readonly CaptureDevice Microphone = new CaptureDevice("microphone", "JALTAVAN_MICROPHONE");
+        /// <summary>
+        /// The camera: captures a video.
+        /// </summary>
         public static readonly CaptureDevice Camera = new CaptureDevice("camera", "JALTAVAN_CAMERA");
 
         private readonly string name;

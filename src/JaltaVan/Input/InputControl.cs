@@ -29,8 +29,14 @@ namespace JaltaVan.Input
             }
         }
 
+        /// <summary>
+        /// The main window hosting the control.
+        /// </summary>
         public FormMain MainForm { get; set; }
 
+        /// <summary>
+        /// The input type the control writes.
+        /// </summary>
         public abstract InputType InputName { get; }
 
         /// <summary>
@@ -214,6 +220,9 @@ namespace JaltaVan.Input
             this.LoadContent();
         }
 
+        /// <summary>
+        /// Lets go of the content when the entry is closed.
+        /// </summary>
         public virtual void Close()
         {
         }

@@ -13,6 +13,9 @@ namespace JaltaVan.Input.Html
     {
         private AxSHDocVw.AxWebBrowser browser = new AxSHDocVw.AxWebBrowser();
 
+        /// <summary>
+        /// Shows the browser filling the control.
+        /// </summary>
         public HtmlControl()
         {
             this.browser.Dock = DockStyle.Fill;

@@ -15,6 +15,9 @@ namespace JaltaVan.Input.Imaging
         private PictureZoomableControl picture = new PictureZoomableControl();
         private ToolStripButton scanButton;
 
+        /// <summary>
+        /// Shows the image view and a Scan button filling the control.
+        /// </summary>
         public ImagingControl()
         {
             this.picture.Dock = DockStyle.Fill;

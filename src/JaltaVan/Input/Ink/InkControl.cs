@@ -17,6 +17,9 @@ namespace JaltaVan.Input.Ink
         private Panel canvas = new Panel();
         private InkOverlay overlay;
 
+        /// <summary>
+        /// Shows a white canvas taking ink filling the control.
+        /// </summary>
         public InkControl()
         {
             this.canvas.Dock = DockStyle.Fill;

@@ -10,6 +10,9 @@ namespace JaltaVan.Input.Rich_Text
     {
         private RichTextBox textBox = new RichTextBox();
 
+        /// <summary>
+        /// Shows a rich text box filling the control.
+        /// </summary>
         public RichTextControl()
         {
             this.textBox.Dock = DockStyle.Fill;

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 
@@ -28,7 +27,7 @@ namespace JaltaVan.Input
             {
                 if (File.Exists(this.TempLocation))
                 {
-                    Process.Start(this.TempLocation);
+                    FormMain.OpenOnDesktop(this.TempLocation);
                 }
             });
         }

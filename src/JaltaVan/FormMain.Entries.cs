@@ -302,6 +302,7 @@ namespace JaltaVan
             ShowEntry();
             FillEntries();
             FillPages();
+            FillStoryEntries();
             FillEntryCalendar();
             FillRecentlyViewedEntries();
         }

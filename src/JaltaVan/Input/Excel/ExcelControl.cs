@@ -520,6 +520,12 @@ namespace JaltaVan.Input.Excel
 
         public void SwitchFrom(Diagramming.DiagrammingControl oldInterface)
 		{
+			MainForm = oldInterface.MainForm;
+			this.entry = oldInterface.Entry;
+            this.secure = entry.Secure;
+			LoadContent();
+			Status = oldInterface.Status;
+			oldInterface.Delete();
 		}
 
         #region Secure

@@ -13,15 +13,6 @@ namespace JaltaVan.Tests
 {
     public class BackupTests
     {
-        private static FormMain Open(Journal journal)
-        {
-            FormMain form = new FormMain();
-            form.Show();
-            Application.DoEvents();
-            form.MainJournal = journal;
-            return form;
-        }
-
         [Fact]
         public void BackupRestoredIntoANewFolderOpensWithTheSameItems()
         {
@@ -31,7 +22,7 @@ namespace JaltaVan.Tests
             journal.Entries.Add(entry);
             journal.Save();
             string zip = Path.Combine(NewFolder(), "trips.zip");
-            using (FormMain form = Open(journal))
+            using (FormMain form = ShowForm(journal))
             {
                 Call(form, "StartBackup", zip, false);
                 while (Field<BackgroundWorker>(form, "BackupWorker").IsBusy)
@@ -65,7 +56,7 @@ namespace JaltaVan.Tests
             Func<string, string> secret = s => Cryptography.Encrypt(s, "pw");
             File.WriteAllText(Path.Combine(old, "2.xje"), string.Format(Xje, 2, "true", dates, secret("Secret day"), secret("Text"), secret("0"), secret("0"), secret("Rainy")));
 
-            using (FormMain form = Open(Journal.Create(NewFolder(), "New", "pw")))
+            using (FormMain form = ShowForm(Journal.Create(NewFolder(), "New", "pw")))
             {
                 Call(form, "ImportOldJournal", Path.Combine(old, "Old.xjm"), "pw");
                 Category travel = form.MainJournal.Categories.Single(c => c.Name == "Travel");
@@ -99,7 +90,7 @@ namespace JaltaVan.Tests
             write(other, "a.txt", "old there", DateTime.Now.AddDays(-1));
             write(journal.Directory, "b.txt", "old here", DateTime.Now.AddDays(-1));
             write(other, "b.txt", "new there", DateTime.Now);
-            using (FormMain form = Open(journal))
+            using (FormMain form = ShowForm(journal))
             {
                 Call(form, "SyncWith", other);
                 Assert.Equal("new here", File.ReadAllText(Path.Combine(other, "Content", "a.txt")));

@@ -10,15 +10,6 @@ namespace JaltaVan.Tests
 {
     public class EntriesTests
     {
-        private static FormMain NewForm(Journal journal)
-        {
-            FormMain form = new FormMain();
-            form.Show();
-            Application.DoEvents();
-            form.MainJournal = journal;
-            return form;
-        }
-
         private static System.Collections.Generic.IEnumerable<JournalNode> Nodes(TreeNodeCollection nodes)
         {
             return nodes.OfType<JournalNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
@@ -47,7 +38,7 @@ namespace JaltaVan.Tests
             journal.People.Add(person);
             journal.Places.Add(place);
             place.Name = "Home";
-            using (FormMain form = NewForm(journal))
+            using (FormMain form = ShowForm(journal))
             {
                 Entry entry = WriteEntry(form, "First", "Hello there");
                 TreeView categories = Field<TreeView>(form, "EntryCategoriesTreeView");
@@ -77,7 +68,7 @@ namespace JaltaVan.Tests
             string dir = NewFolder();
             Journal journal = Journal.Create(dir, "J", "secret");
             journal.ProtectByDefault = true;
-            using (FormMain form = NewForm(journal))
+            using (FormMain form = ShowForm(journal))
             {
                 Entry entry = WriteEntry(form, "Hidden", "my private words");
                 Handler(form, "ApplyEntryChangesButton_Click");
@@ -101,7 +92,7 @@ namespace JaltaVan.Tests
                 entry.DateCreated = new DateTime(2024, 5, day);
                 journal.Entries.Add(entry);
             }
-            using (FormMain form = NewForm(journal))
+            using (FormMain form = ShowForm(journal))
             {
                 Handler(form, "firstEntryToolStripButton_Click");
                 Assert.Equal("Day 1", form.MainEntry.Name);

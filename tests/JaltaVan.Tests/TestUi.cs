@@ -97,6 +97,18 @@ namespace JaltaVan.Tests
         }
 
         /// <summary>
+        /// A new FormMain, shown, with the journal as its open journal.
+        /// </summary>
+        public static FormMain ShowForm(JaltaVan.Core.Journal journal)
+        {
+            FormMain form = new FormMain();
+            form.Show();
+            Application.DoEvents();
+            form.MainJournal = journal;
+            return form;
+        }
+
+        /// <summary>
         /// A new empty folder under the temp folder.
         /// </summary>
         public static string NewFolder()

@@ -439,6 +439,10 @@ namespace JaltaVan
                     SetLink(entry ? attachment.EntryIDs : attachment.PersonIDs, entry ? MainEntry.ID : MainPerson.ID, true);
                 }
             }
+            if (person)
+            {
+                FillPersonMedia();
+            }
             MainJournal.Changed = true;
             if (AttachmentStatus == StatusType.Viewing)
             {

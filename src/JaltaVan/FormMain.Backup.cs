@@ -139,16 +139,21 @@ namespace JaltaVan
             object[] args = (object[])e.Argument;
             string folder = (string)args[0];
             string zipFile = Path.GetFullPath((string)args[1]);
-            string[] files = Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Where(f => Path.GetFullPath(f) != zipFile).ToArray();
+            // The files, and the empty folders as folder entries (their names end in "/").
+            string[] files = Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Where(f => Path.GetFullPath(f) != zipFile)
+                .Concat(Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).Where(d => Directory.GetFileSystemEntries(d).Length == 0).Select(d => d + "/")).ToArray();
             using (ZipOutputStream zip = new ZipOutputStream(File.Create(zipFile)))
             {
                 for (int i = 0; i < files.Length; i++)
                 {
                     BackupWorker.ReportProgress(i * 100 / files.Length, Path.GetFileName(files[i]));
                     zip.PutNextEntry(new ZipEntry(ZipEntry.CleanName(files[i].Substring(folder.Length + 1))));
-                    using (FileStream file = File.OpenRead(files[i]))
+                    if (!files[i].EndsWith("/"))
                     {
-                        file.CopyTo(zip);
+                        using (FileStream file = File.OpenRead(files[i]))
+                        {
+                            file.CopyTo(zip);
+                        }
                     }
                 }
             }
@@ -245,7 +250,9 @@ namespace JaltaVan
         /// </summary>
         public void RestoreBackup(string zipFile, string folder)
         {
-            new FastZip().ExtractZip(zipFile, folder, null);
+            FastZip zip = new FastZip();
+            zip.CreateEmptyDirectories = true;
+            zip.ExtractZip(zipFile, folder, null);
             string password = string.Empty;
             while (CloseJournal() && !LoadJournal(folder, password))
             {

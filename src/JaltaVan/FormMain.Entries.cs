@@ -807,6 +807,7 @@ namespace JaltaVan
             bool item = EntryMenuNode != null;
             openEntryToolStripMenuItem.Enabled = entryPropertiesToolStripMenuItem.Enabled = item;
             removeAndDeleteEntryToolStripMenuItem.Enabled = renameEntryToolStripMenuItem.Enabled = item;
+            removeAndDeleteEntryToolStripMenuItem.Visible = !EntryMenuOnPane;
             deleteEntryToolStripMenuItem.Enabled = item && (EntryMenuOnPane || EntryTreeEdited);
             newEntryToolStripMenuItem.Enabled = MainJournal.Loaded;
             addEntryToolStripMenuItem.Enabled = EntryTreeEdited;

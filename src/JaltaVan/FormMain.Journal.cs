@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using JaltaVan.Core;
+using JaltaVan.Input;
 using JaltaVan.Tools.Dialog;
 
 namespace JaltaVan
@@ -297,6 +298,18 @@ namespace JaltaVan
                 }
                 else
                 {
+                    // Each secure entry's content is read by its input control with the old
+                    // password and written again with the new one, an entry at a time.
+                    string oldPassword = MainJournal.Password;
+                    foreach (Entry entry in MainJournal.AllEntries.FindAll(en => en.Secure))
+                    {
+                        InputInterface input = CreateInputControl(entry.InputType);
+                        input.Entry = entry;
+                        MainJournal.Password = settings.Password;
+                        input.Save();
+                        input.Control.Dispose();
+                        MainJournal.Password = oldPassword;
+                    }
                     MainJournal.Password = settings.Password;
                 }
             }

@@ -322,6 +322,12 @@ namespace JaltaVan
             }
             item.DateModified = DateTime.Now;
             MainJournal.Changed = true;
+            // The tab showing the item shows the new name, so that its Apply keeps it.
+            int tab = Array.IndexOf(new IJournalItem[] { MainEntry, MainStory, MainPlace, MainPerson, MainAttachment }, item);
+            if (tab >= 0)
+            {
+                new Control[] { EntryTitleTextBox, StoryTitleTextBox, PlaceNameTextBox, PersonNameTextBox, AttachmentNameTextBox }[tab].Text = item.Name;
+            }
             foreach (System.Windows.Forms.TreeView tree in AllTrees(this, new List<System.Windows.Forms.TreeView>()))
             {
                 ForEachNode(tree.Nodes, node =>

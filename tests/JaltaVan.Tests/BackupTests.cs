@@ -21,6 +21,7 @@ namespace JaltaVan.Tests
             entry.Name = "Rome";
             journal.Entries.Add(entry);
             journal.Save();
+            Directory.CreateDirectory(Path.Combine(journal.AttachmentDirectory, "Receipts"));
             string zip = Path.Combine(NewFolder(), "trips.zip");
             using (FormMain form = ShowForm(journal))
             {
@@ -37,6 +38,7 @@ namespace JaltaVan.Tests
                 Answering(dialog => Click(dialog, "No"), () => Call(form, "RestoreBackup", zip, folder));
                 Assert.Equal(folder, form.MainJournal.Directory);
                 Assert.Equal(new[] { "Rome" }, form.MainJournal.Entries.Select(e => e.Name));
+                Assert.True(Directory.Exists(Path.Combine(folder, "Attachments", "Receipts")));
                 form.Close();
             }
         }

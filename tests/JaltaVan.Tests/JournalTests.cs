@@ -42,6 +42,43 @@ namespace JaltaVan.Tests
         }
 
         [Fact]
+        public void SecureContentReadsBackAfterThePasswordIsChangedOrRemovedInSettings()
+        {
+            string directory = TestUi.NewFolder();
+            Journal journal = Journal.Create(directory, "Diary", "gull42");
+            journal.ProtectByDefault = true;
+            using (FormMain form = TestUi.ShowForm(journal))
+            {
+                var ids = new System.Collections.Generic.List<string>();
+                foreach (string input in new[] { "plainTextToolStripMenuItem_Click", "richTextToolStripMenuItem_Click" })
+                {
+                    TestUi.Handler(form, "startNewEntryToolStripMenuItem_Click");
+                    TestUi.Handler(form, input);
+                    form.EntryInput.TextContent = "Secret cove";
+                    TestUi.Handler(form, "ApplyEntryChangesButton_Click");
+                    ids.Add(form.MainEntry.ID);
+                }
+                foreach (string password in new[] { "tern7", string.Empty })
+                {
+                    TestUi.Answering(dialog =>
+                    {
+                        ((FormMain.JournalSettings)((JaltaVan.Tools.Dialog.PropertiesForm)dialog).Grid.SelectedObject).Password = password;
+                        TestUi.Click(dialog, "OK");
+                    }, () => TestUi.Handler(form, "settingsToolStripMenuItem_Click"));
+                    form.MainJournal.Save();
+                    Assert.True(form.CloseJournal());
+                    Assert.True(form.LoadJournal(directory, password));
+                    foreach (string id in ids)
+                    {
+                        form.OpenEntry(id);
+                        Assert.Equal("Secret cove", form.EntryInput.TextContent);
+                    }
+                }
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void PlacesPaneIsGroupedByTwoLevels()
         {
             using (FormMain form = new FormMain())

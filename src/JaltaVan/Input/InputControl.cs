@@ -221,10 +221,11 @@ namespace JaltaVan.Input
         }
 
         /// <summary>
-        /// Lets go of the content when the entry is closed.
+        /// Lets go of the content when the entry is closed: a blank content is shown.
         /// </summary>
         public virtual void Close()
         {
+            this.StartNew();
         }
 
         /// <summary>

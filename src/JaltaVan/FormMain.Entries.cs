@@ -68,10 +68,12 @@ namespace JaltaVan
 
         /// <summary>
         /// Shows the input control in the Entry tab in place of the one shown before, which is
-        /// disposed.
+        /// disposed; the focus that one held passes to the new one (under Mono a rich text box
+        /// could not take it by a click after its focused forerunner was disposed).
         /// </summary>
         public void HostEntryInput(InputInterface input)
         {
+            bool focused = EntryInput != null && EntryInput.Control.ContainsFocus;
             if (EntryInput != null && EntryInput != input)
             {
                 EntryInputArea.Controls.Remove(EntryInput.Control);
@@ -81,6 +83,10 @@ namespace JaltaVan
             input.Control.Dock = DockStyle.Fill;
             EntryInputArea.Controls.Add(input.Control);
             CheckEntryInputType();
+            if (focused)
+            {
+                input.Control.Focus();
+            }
         }
 
         #endregion

@@ -52,9 +52,12 @@ namespace JaltaVan.Tests
                 var ids = new System.Collections.Generic.List<string>();
                 foreach (string input in new[] { "plainTextToolStripMenuItem_Click", "richTextToolStripMenuItem_Click" })
                 {
+                    // Written as plain text, then switched once its secure archive exists.
                     TestUi.Handler(form, "startNewEntryToolStripMenuItem_Click");
-                    TestUi.Handler(form, input);
                     form.EntryInput.TextContent = "Secret cove";
+                    TestUi.Handler(form, "ApplyEntryChangesButton_Click");
+                    TestUi.Handler(form, "EditEntryButton_Click");
+                    TestUi.Handler(form, input);
                     TestUi.Handler(form, "ApplyEntryChangesButton_Click");
                     ids.Add(form.MainEntry.ID);
                 }

@@ -238,14 +238,16 @@ namespace JaltaVan.Input
 
         /// <summary>
         /// Takes the entry from the control of its old input type, keeping its text where both
-        /// hold text; the old control's content is deleted.
+        /// hold text; the old control's content is deleted. The entry has no content of this type
+        /// yet (a secure entry's archive is the old type's), so this one starts blank.
         /// </summary>
         public void SwitchFrom(InputInterface oldInterface)
         {
             this.MainForm = oldInterface.MainForm;
             this.entry = oldInterface.Entry;
             string text = oldInterface.TextContent;
-            this.LoadContent();
+            File.Delete(this.TempLocation);
+            this.StartNew();
             this.TextContent = text;
             this.Status = oldInterface.Status;
             oldInterface.Delete();

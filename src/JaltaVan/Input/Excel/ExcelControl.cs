@@ -251,7 +251,7 @@ namespace JaltaVan.Input.Excel
 		public void LoadContent()
 		{
 			FileInfo file = new FileInfo( this.FileLocation );
-			if ( file.Exists )
+			if ( file.Exists && entry.InputType == this.InputName )
 			{
                 if (entry.Secure)
                 {
@@ -278,7 +278,8 @@ namespace JaltaVan.Input.Excel
 			}
 			else
 			{
-				// When no stored file exists, a blank sheet is created instead.
+				// When no stored sheet exists (a secure entry's archive may hold the file of the
+				// input type it is switched from), a blank sheet is created instead.
 				try
 				{
 					StartNew();
@@ -425,7 +426,8 @@ namespace JaltaVan.Input.Excel
 		public void SwitchFrom( Plain_Text.PlainTextControl oldInterface )
 		{
 			MainForm = oldInterface.MainForm;
-			// The field is set directly, so LoadContent runs whatever input type the entry had.
+			// The field is set directly, so LoadContent runs whatever input type the entry had
+			// and, finding no sheet of the entry, starts a blank one.
 			// The old control is deleted only after this one holds the entry and status.
 			this.entry = oldInterface.Entry;
             this.secure = entry.Secure;

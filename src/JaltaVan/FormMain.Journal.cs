@@ -299,7 +299,8 @@ namespace JaltaVan
                 else
                 {
                     // Each secure entry's content is read by its input control with the old
-                    // password and written again with the new one, an entry at a time.
+                    // password and written again with the new one, an entry at a time; the
+                    // journal is saved at once, so its password hash agrees with the content.
                     string oldPassword = MainJournal.Password;
                     foreach (Entry entry in MainJournal.AllEntries.FindAll(en => en.Secure))
                     {
@@ -311,6 +312,7 @@ namespace JaltaVan
                         MainJournal.Password = oldPassword;
                     }
                     MainJournal.Password = settings.Password;
+                    MainJournal.Save();
                 }
             }
             MainJournal.ProtectByDefault = settings.ProtectByDefault;

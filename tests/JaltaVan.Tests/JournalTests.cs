@@ -68,8 +68,9 @@ namespace JaltaVan.Tests
                         ((FormMain.JournalSettings)((JaltaVan.Tools.Dialog.PropertiesForm)dialog).Grid.SelectedObject).Password = password;
                         TestUi.Click(dialog, "OK");
                     }, () => TestUi.Handler(form, "settingsToolStripMenuItem_Click"));
-                    form.MainJournal.Save();
-                    Assert.True(form.CloseJournal());
+                    bool closed = false;
+                    TestUi.Answering(dialog => TestUi.Click(dialog, "No"), () => closed = form.CloseJournal());
+                    Assert.True(closed);
                     Assert.True(form.LoadJournal(directory, password));
                     foreach (string id in ids)
                     {

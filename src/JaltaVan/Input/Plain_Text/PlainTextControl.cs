@@ -190,8 +190,6 @@ namespace JaltaVan.Input.Plain_Text
             File.Delete(this.FileFor(FileEx));
             File.Delete(this.FileFor(".zip"));
             this.entry.Content = new ExtensionCollection();
-            this.entry.Content.journal = this.entry.Journal;
-            this.entry.Content.Secure = this.entry.Secure;
         }
 
         /// <summary>

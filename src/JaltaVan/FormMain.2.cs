@@ -45,9 +45,6 @@ namespace JaltaVan
                 }
             }
 
-            // Fill places media as needed
-            FillPlaceMedia();
-            
             // Update other places as needed
             if (AttachmentStatus != StatusType.Unloaded)
             {
@@ -69,11 +66,13 @@ namespace JaltaVan
                 finalIDs.AddRange(currentIDs.ToArray());
                 place.AttachmentIDs = finalIDs;
             }
+
+            // Fill places media as needed
+            FillPlaceMedia();
         }
 
         /// <summary>
-        /// Replaces the whole attachment list. FillPlaceMedia runs before the new IDs are assigned,
-        /// so when the place is not being edited the media view still shows the old list.
+        /// Replaces the whole attachment list; the media view is filled from the new list.
         /// </summary>
         public void UpdatePlaceAttachments(string id, IDCollection attachmentIDs)
         {
@@ -87,8 +86,8 @@ namespace JaltaVan
                 }
             }
 
-            FillPlaceMedia();
             place.AttachmentIDs = attachmentIDs;
+            FillPlaceMedia();
         }
 
         /// <summary>

@@ -132,15 +132,20 @@ namespace JaltaVan
 
         /// <summary>
         /// Image.FromFile keeps the file open for as long as the returned image lives, so the
-        /// attachment cannot be moved or overwritten while it is shown. An unreadable file throws
-        /// here, before the picture box is changed.
+        /// attachment cannot be moved or overwritten while it is shown; the image shown before is
+        /// disposed. An unreadable file throws here, before the picture box is changed.
         /// </summary>
         private void LoadPlaceMediaImage(Attachment file)
         {
             // Create a bitmap of the attachment.
             Image bitmap = Image.FromFile(file.FileInfo.FullName);
 
+            Image shown = PlaceMediaImagePictureBox.Image;
             PlaceMediaImagePictureBox.Image = bitmap;
+            if (shown != null)
+            {
+                shown.Dispose();
+            }
             PlaceMediaImagePictureBox.Tag = file;
             SizeToolStripStatusLabel.Text = bitmap.Width + "x" + bitmap.Height;
 
@@ -348,15 +353,27 @@ namespace JaltaVan
                             dlg.InitialDirectory = MainJournal.AttachmentDirectory;
 
                             // Repeats until the user picks a path inside the attachment directory
-                            // or cancels. On cancel the dialog's FileName may be outside that
-                            // directory, which the StartsWith check further down filters out.
+                            // or cancels. On cancel the dialog's FileName is outside that
+                            // directory, and nothing is copied.
                             while ((dlg.ShowDialog() == DialogResult.OK) && (!dlg.FileName.StartsWith(MainJournal.AttachmentDirectory)))
                             {
                                 MessageBox.Show("You must save the image in the attachment directory");
                             }
                             newFilePath = dlg.FileName;
+                            if (!newFilePath.StartsWith(MainJournal.AttachmentDirectory))
+                            {
+                                return;
+                            }
                             // Copy overwrites any file of the same name at the target path.
-                            System.IO.File.Copy(filePath, newFilePath, true);
+                            try
+                            {
+                                System.IO.File.Copy(filePath, newFilePath, true);
+                            }
+                            catch
+                            {
+                                MessageBox.Show("There was a problem copying the image, make sure you are not accessing it with any other programs and try again.");
+                                return;
+                            }
                         }
 
                         if (newFilePath.Length > 0)
@@ -429,6 +446,11 @@ namespace JaltaVan
                         MessageBox.Show("You must save the image in the attachment directory");
                     }
                     newFilePath = dlg.FileName;
+                    // A cancelled dialog leaves a name outside the attachment directory: nothing is copied.
+                    if (!newFilePath.StartsWith(MainJournal.AttachmentDirectory))
+                    {
+                        return;
+                    }
                     try
                     {
                         System.IO.File.Copy(fileDialog.FileName, newFilePath, true);

@@ -74,6 +74,16 @@ namespace JaltaVan.Tests
                 form.MainJournal.Changed = false;
                 form.Close();
             }
+
+            // The header of a protected entry that is not encrypted: plain subject, every extension.
+            string header = Path.Combine(NewFolder(), "3.xje");
+            string extension = "<String/><Html/><Data/></Extension>";
+            File.WriteAllText(header, "<XJE Version='1' UID='3' Protected='true' Encrypted='false' Type='Entry'>" + dates
+                + "<Categories/><Subject>Open day</Subject><Input><Type>Text</Type></Input><StoryUID>0</StoryUID><Importance>0</Importance><Attachments/>\n"
+                + "<Extensions><Extension Key='a'>" + extension + "<Extension Key='b'>" + extension + "</Extensions><Stats/><Body/></XJE>");
+            Xjs.Core.EntryNode node = new Xjs.Core.XmlJournalEntry(new FileInfo(header), new Xjs.Core.XmlJournal(old, "pw")).LoadHeader();
+            Assert.Equal("Open day", node.Subject);
+            Assert.Equal(new object[] { "a", "b" }, node.Extensions.ToArray());
         }
 
         [Fact]

@@ -57,6 +57,22 @@ namespace JaltaVan.Tests
                 Assert.Equal(new Size(200, 150), bounded.Size);
                 Assert.Same(original, Images.GetBoundedImage(original, 600, 800));
             }
+
+            // From a file: a .tif that fits stays usable after its file is closed; a file that is
+            // no image is closed after the failure.
+            string small = Path.Combine(TestUi.NewFolder(), "small.tif");
+            using (Bitmap picture = new Bitmap(40, 30))
+            {
+                picture.Save(small, System.Drawing.Imaging.ImageFormat.Tiff);
+            }
+            using (Image loaded = Images.GetBoundedImage(small, 300, 200))
+            {
+                Assert.Equal(new Size(40, 30), loaded.Size);
+                loaded.Save(new MemoryStream(), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            File.WriteAllText(small, "no image");
+            Assert.ThrowsAny<Exception>(() => Images.GetBoundedImage(small, 300, 200));
+            File.WriteAllText(small, "closed");
         }
 
         [Fact]
@@ -65,6 +81,7 @@ namespace JaltaVan.Tests
             TextUtils.CheckForNonXmlChars("tab\tand pair \uD83D\uDE00");
             Assert.Throws<NonXmlCharacterException>(() => TextUtils.CheckForNonXmlChars("bell\u0007"));
             Assert.Throws<NonXmlCharacterException>(() => TextUtils.CheckForNonXmlChars("lone \uDC00 low"));
+            Assert.Throws<NonXmlCharacterException>(() => TextUtils.CheckForNonXmlChars("lone \uD83D high"));
             Assert.Throws<InvalidAcceptHTTPHeaderValueError>(() => TextUtils.CheckAcceptValue("text/\u00e9"));
         }
 

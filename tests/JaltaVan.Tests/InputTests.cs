@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using JaltaVan.Core;
 using JaltaVan.Input;
+using JaltaVan.Input.Excel;
 using JaltaVan.Input.Plain_Text;
 using JaltaVan.Input.Rich_Text;
 using Xunit;
@@ -68,6 +70,34 @@ namespace JaltaVan.Tests
                 Assert.Equal(InputType.PlainText, form.MainEntry.InputType);
                 Assert.IsType<PlainTextControl>(form.EntryInput);
                 Assert.Equal("Rain all day", form.EntryInput.TextContent);
+            }
+        }
+
+        [Fact]
+        public void ExcelShowsTheSecureEntrysSheetAfterAPlainSheetWasShownTwice()
+        {
+            using (FormMain form = TestUi.ShowForm(Journal.Create(TestUi.NewFolder(), "Sheets", "pw")))
+            {
+                ExcelControl excel = (ExcelControl)form.CreateInputControl(InputType.Excel);
+                Entry[] entries = { form.MainJournal.Entries.New, form.MainJournal.Entries.New };
+                foreach (Entry entry in entries)
+                {
+                    entry.InputType = InputType.Excel;
+                    form.MainJournal.Entries.Add(entry);
+                }
+                entries[1].Secure = true;
+                excel.Entry = entries[1];
+                string sheet = Path.Combine(TestUi.NewFolder(), "sheet.xls");
+                File.WriteAllText(sheet, "secure sheet");
+                excel.WriteSecure(sheet, excel.SecureFileLocation);
+                excel.Entry = entries[0];
+                File.WriteAllText(excel.FileLocation, "plain sheet");
+                // The second time the working copy is there, and the plain sheet is copied beside it.
+                excel.Entry = entries[0];
+                excel.Entry = entries[0];
+
+                excel.Entry = entries[1];
+                Assert.Equal("secure sheet", File.ReadAllText(TestUi.Field<string>(TestUi.Field<object>(excel, "axFramer"), "document")));
             }
         }
     }

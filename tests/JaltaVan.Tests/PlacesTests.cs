@@ -52,6 +52,28 @@ namespace JaltaVan.Tests
             }
         }
 
+        [Fact]
+        public void DroppedPictureIsNotCopiedWhenItsSaveIsCancelled()
+        {
+            using (FormMain form = new FormMain())
+            {
+                Place town = PlaceWithSubplace(form);
+                form.OpenPlace(town.ID);
+                string name = "dropped-" + System.Guid.NewGuid().ToString("N") + ".png";
+                string dropped = Path.Combine(TestUi.NewFolder(), name);
+                using (Bitmap picture = new Bitmap(8, 8))
+                {
+                    picture.Save(dropped, ImageFormat.Png);
+                }
+                DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { dropped }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Move);
+
+                TestUi.Answering(dialog => TestUi.Click(dialog, "Cancel"), () => TestUi.Call(form, "PlacePictureBox_DragDrop", form, drop));
+
+                Assert.False(File.Exists(name));
+                Assert.Equal("picture.png", form.MainPlace.PictureID);
+            }
+        }
+
         /// <summary>
         /// Through the Place tab: a new place "Town" with a picture and an entry linked, applied,
         /// then a new place "Quarter" in the region "Town", applied.

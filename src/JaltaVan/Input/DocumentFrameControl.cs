@@ -33,8 +33,11 @@ namespace JaltaVan.Input
         {
             try
             {
-                string value = Registry.ClassesRoot.OpenSubKey(program + ".Application\\CurVer").GetValue("") as string;
-                return Convert.ToInt32(value.Substring(value.LastIndexOf('.') + 1)) > 8;
+                using (RegistryKey curVer = Registry.ClassesRoot.OpenSubKey(program + ".Application\\CurVer"))
+                {
+                    string value = curVer.GetValue("") as string;
+                    return Convert.ToInt32(value.Substring(value.LastIndexOf('.') + 1)) > 8;
+                }
             }
             catch (Exception)
             {

@@ -222,6 +222,8 @@ namespace JaltaVan.Tools
                     graphics = Graphics.FromImage(image);
                     graphics.CopyFromScreen(Screen.PrimaryScreen.Bounds.X, Screen.PrimaryScreen.Bounds.Y, 0, 0, Screen.PrimaryScreen.Bounds.Size, CopyPixelOperation.SourceCopy);
                     image.Save(Path.Combine(info.FullName, "screen.jpg"), ImageFormat.Jpeg);
+                    graphics.Dispose();
+                    image.Dispose();
                 }
                 catch
                 {

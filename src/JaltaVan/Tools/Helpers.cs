@@ -325,9 +325,9 @@ namespace JaltaVan.Tools
 		}
 		protected void openBlock(int Border, int Indent)
 		{
-			// Indent is multiplied by 20, so Indent 1 gives margin-left=20 and Indent 0 adds no
+			// Indent is multiplied by 20, so Indent 1 gives margin-left:20 and Indent 0 adds no
 			// margin.
-			this.openBlock("Border='" + Border + "px black solid'" + (Indent > 0 ? "margin-left=" + Indent * 20 : null));
+			this.openBlock("Border:" + Border + "px black solid" + (Indent > 0 ? ";margin-left:" + Indent * 20 : null));
 		}
 		protected void openBlock(string Style)
 		{
@@ -614,6 +614,7 @@ namespace JaltaVan.Tools
 		protected override void appendExceptionHeader()
 		{
 			base.appendTop();
+			this.sb.Append("<A name='").Append(AnchorSQL).Append("'></A>");
 			this.appendTitle("SQL Errors (" + this.Exception.Errors.Count + ")");
 			openBlock("border:'1 gray solid';font-size:0.6em;margin-left:40;margin-right:20");
 			for (int i = 0; i < this.Exception.Errors.Count; i++)

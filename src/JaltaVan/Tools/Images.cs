@@ -121,13 +121,16 @@ namespace JaltaVan.Tools {
                 return null;
             }
             // Only the extension is checked; a file whose content is not an image fails in
-            // Image.FromStream, and that exception is not caught here.
+            // Image.FromStream, and that exception is not caught here (the file is closed).
             if (IsImage(location)) {
                 try {
-                    FileStream fs = new FileStream(location, FileMode.Open);
-                    Image temp = GetBoundedImage(Image.FromStream(fs), maxHeight, maxWidth);
-                    fs.Close();
-                    return temp;
+                    // The file is only read. The loaded image is disposed with the stream, so an
+                    // image that already fits is returned as a copy.
+                    using (FileStream fs = new FileStream(location, FileMode.Open, FileAccess.Read))
+                    using (Image loaded = Image.FromStream(fs)) {
+                        Image temp = GetBoundedImage(loaded, maxHeight, maxWidth);
+                        return temp == loaded ? new Bitmap(loaded) : temp;
+                    }
                 } catch (UnauthorizedAccessException) {
                     // Access errors show a dialog and give null; other exceptions propagate to the
                     // caller.
@@ -177,6 +180,7 @@ namespace JaltaVan.Tools {
 				case ".jpeg":
 				case ".png":
 				case ".gif":
+				case ".tif":
 				case ".tiff":
 				case ".bmp":
 					return true;

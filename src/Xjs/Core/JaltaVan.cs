@@ -651,14 +651,14 @@ namespace Xjs.Core
                             continue;
                         case "Category":
                             // A Category element read before any Categories element has its name
-                            // in the element text, decrypted with the Protected flag. Once
+                            // in the element text, decrypted with the Encrypted flag. Once
                             // Categories has been seen, every later Category uses the attribute
                             // form, because inCatInnards is never reset.
                             if (!inCatInnards)
                             {
                                 Category cat = new Category();
                                 cat.Uid = Convert.ToInt32(xtr.GetAttribute("UID"));
-                                cat.Name = Xjs.Tools.Common.Decrypt(xtr.ReadString(), en.Protection, this.Key);
+                                cat.Name = Xjs.Tools.Common.Decrypt(xtr.ReadString(), en.Encryption, this.Key);
                                 en.Categories.Add(cat);
                             }
                             else
@@ -671,15 +671,15 @@ namespace Xjs.Core
                             break;
                         case "Importance":
                             count = count + 1;
-                            en.Importance = Convert.ToInt32(Xjs.Tools.Common.Decrypt(xtr.ReadString(), en.Protection, this.Key));
+                            en.Importance = Convert.ToInt32(Xjs.Tools.Common.Decrypt(xtr.ReadString(), en.Encryption, this.Key));
                             break;
                         case "StoryUID":
                             count = count + 1;
-                            en.StoryUid = Convert.ToInt32(Xjs.Tools.Common.Decrypt(xtr.ReadString(), en.Protection, this.Key));
+                            en.StoryUid = Convert.ToInt32(Xjs.Tools.Common.Decrypt(xtr.ReadString(), en.Encryption, this.Key));
                             break;
                         case "Subject":
                             count = count + 1;
-                            en.Subject = Xjs.Tools.Common.Decrypt(xtr.ReadString(), en.Protection, this.Key);
+                            en.Subject = Xjs.Tools.Common.Decrypt(xtr.ReadString(), en.Encryption, this.Key);
                             en.Text = en.Subject;
                             break;
                         case "Input":
@@ -692,7 +692,7 @@ namespace Xjs.Core
                                 {
                                     if (xtr.Name == "Type")
                                     {
-                                        en.Input = Xjs.Tools.Common.Decrypt(xtr.ReadString(), en.Protection, this.Key);
+                                        en.Input = Xjs.Tools.Common.Decrypt(xtr.ReadString(), en.Encryption, this.Key);
                                         break;
                                     }
                                 }
@@ -702,12 +702,16 @@ namespace Xjs.Core
                             count = count + 1;
                             // `continue` returns to the outer while and skips the count check.
                             // When Extensions is the tenth element (as in the template order), the
-                            // Extension children after it are still collected. The loop then ends
-                            // at the next start element with no case, which is Stats in the
-                            // template.
+                            // Extension children after it, and their String, Html and Data
+                            // children, are still passed. The loop then ends at the next start
+                            // element with no case, which is Stats in the template.
                             continue;
                         case "Extension":
                             exts.Add(xtr.GetAttribute("Key"));
+                            continue;
+                        case "String":
+                        case "Html":
+                        case "Data":
                             continue;
                         case "Attachments":
                             count = count + 1;
@@ -824,7 +828,7 @@ namespace Xjs.Core
                             }
                             break;
                         // XJE is the root, so it is the first start element read. That sets
-                        // en.Protection before any of the decrypt calls above depend on it.
+                        // en.Encryption before any of the decrypt calls above depend on it.
                         case "XJE":
                             found = true;
                             count = count + 1;

@@ -112,6 +112,7 @@ namespace JaltaVan.Input.Excel
 				{
 					RegistryKey curVer = Registry.ClassesRoot.OpenSubKey( "Excel.Application\\CurVer" );
 					string value = curVer.GetValue( "" ) as string;
+					curVer.Close();
 					int versionPos = Convert.ToInt32( value.Substring( value.LastIndexOf( '.' ) + 1 ) );
 					if ( versionPos > 8 )
 					{
@@ -257,6 +258,7 @@ namespace JaltaVan.Input.Excel
                 {
                     // Extraction writes the archived file as ProgramName + FileEx into the
                     // autobackup directory, which is the default TempLocation opened below.
+                    TempLocation = String.Empty;
                     ReadSecure(this.FileLocation, false);
                 }
                 else
@@ -410,6 +412,8 @@ namespace JaltaVan.Input.Excel
 
 		public void Cancel()
 		{
+			// The frame lets go of the working copy before it is written again.
+			axFramer.Close();
 			this.LoadContent();
 		}
 

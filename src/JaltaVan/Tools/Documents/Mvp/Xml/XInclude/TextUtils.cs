@@ -35,10 +35,12 @@ namespace JaltaVan.Tools.Documents.Mvp.Xml.XInclude
                         // A following low surrogate is consumed together with this high surrogate
                         // as one pair.
                         if (str[i + 1] >= 0xDC00 && str[i + 1] <= 0xDFFF)
+                        {
                             i++;
-                        continue;
+                            continue;
+                        }
                     }
-                    // A high surrogate as the last character has no partner and is rejected.
+                    // A high surrogate with no low surrogate after it has no partner and is rejected.
                     throw new NonXmlCharacterException(str[i]);
                 }
                 else if ((c > 0xD7FF && c < 0xE000) || c > 0xFFFD)

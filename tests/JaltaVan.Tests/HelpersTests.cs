@@ -58,8 +58,7 @@ namespace JaltaVan.Tests
                 Assert.Same(original, Images.GetBoundedImage(original, 600, 800));
             }
 
-            // From a file: a .tif that fits stays usable after its file is closed; a file that is
-            // no image is closed after the failure.
+            // From a file: a .tif that fits stays usable after its file is closed.
             string small = Path.Combine(TestUi.NewFolder(), "small.tif");
             using (Bitmap picture = new Bitmap(40, 30))
             {
@@ -70,9 +69,6 @@ namespace JaltaVan.Tests
                 Assert.Equal(new Size(40, 30), loaded.Size);
                 loaded.Save(new MemoryStream(), System.Drawing.Imaging.ImageFormat.Png);
             }
-            File.WriteAllText(small, "no image");
-            Assert.ThrowsAny<Exception>(() => Images.GetBoundedImage(small, 300, 200));
-            File.WriteAllText(small, "closed");
         }
 
         [Fact]

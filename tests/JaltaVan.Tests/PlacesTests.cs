@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using JaltaVan.Core;
 using Xunit;
@@ -53,21 +54,34 @@ namespace JaltaVan.Tests
         }
 
         [Fact]
-        public void DroppedPictureIsNotCopiedWhenItsSaveIsCancelled()
+        public void PictureFromOutsideIsNotCopiedWhenItsSaveIsCancelled()
         {
             using (FormMain form = new FormMain())
             {
                 Place town = PlaceWithSubplace(form);
                 form.OpenPlace(town.ID);
-                string name = "dropped-" + System.Guid.NewGuid().ToString("N") + ".png";
-                string dropped = Path.Combine(TestUi.NewFolder(), name);
+                string name = "outside-" + System.Guid.NewGuid().ToString("N") + ".png";
+                string outside = Path.Combine(TestUi.NewFolder(), name);
                 using (Bitmap picture = new Bitmap(8, 8))
                 {
-                    picture.Save(dropped, ImageFormat.Png);
+                    picture.Save(outside, ImageFormat.Png);
                 }
-                DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { dropped }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Move);
+                DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { outside }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Move);
 
                 TestUi.Answering(dialog => TestUi.Click(dialog, "Cancel"), () => TestUi.Call(form, "PlacePictureBox_DragDrop", form, drop));
+                // Chosen: the open dialog takes the file, the save dialog is cancelled.
+                TestUi.Answering(dialog =>
+                {
+                    if (TestUi.All(dialog).OfType<Button>().Any(b => b.Text.Replace("&", string.Empty) == "Open"))
+                    {
+                        TestUi.All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = outside;
+                        TestUi.Click(dialog, "Open");
+                    }
+                    else
+                    {
+                        TestUi.Click(dialog, "Cancel");
+                    }
+                }, () => TestUi.Handler(form, "PlaceChoosePictureButton_Click"));
 
                 Assert.False(File.Exists(name));
                 Assert.Equal("picture.png", form.MainPlace.PictureID);

@@ -595,7 +595,12 @@ namespace JaltaVan
                     break;
                 case "Images":
                     Image bitmap = Image.FromFile(file.FileInfo.FullName);
+                    Image shown = PersonMediaPictureBox.Image;
                     PersonMediaPictureBox.Image = bitmap;
+                    if (shown != null)
+                    {
+                        shown.Dispose();
+                    }
                     PersonMediaPictureBox.Tag = file;
                     PersonImageDimensionsToolStripStatusLabel.Text = bitmap.Width + "x" + bitmap.Height;
                     PersonMediaImagePanel.BringToFront();

@@ -74,22 +74,25 @@ namespace JaltaVan.Tests
         }
 
         [Fact]
-        public void ExcelShowsTheSecureEntrysSheetAfterAPlainSheetWasShownTwice()
+        public void ExcelShowsEachSecureEntrysOwnSheet()
         {
             using (FormMain form = TestUi.ShowForm(Journal.Create(TestUi.NewFolder(), "Sheets", "pw")))
             {
                 ExcelControl excel = (ExcelControl)form.CreateInputControl(InputType.Excel);
-                Entry[] entries = { form.MainJournal.Entries.New, form.MainJournal.Entries.New };
+                Entry[] entries = { form.MainJournal.Entries.New, form.MainJournal.Entries.New, form.MainJournal.Entries.New };
                 foreach (Entry entry in entries)
                 {
                     entry.InputType = InputType.Excel;
                     form.MainJournal.Entries.Add(entry);
                 }
-                entries[1].Secure = true;
-                excel.Entry = entries[1];
                 string sheet = Path.Combine(TestUi.NewFolder(), "sheet.xls");
-                File.WriteAllText(sheet, "secure sheet");
-                excel.WriteSecure(sheet, excel.SecureFileLocation);
+                for (int i = 1; i < 3; i++)
+                {
+                    entries[i].Secure = true;
+                    excel.Entry = entries[i];
+                    File.WriteAllText(sheet, "secure sheet " + i);
+                    excel.WriteSecure(sheet, excel.SecureFileLocation);
+                }
                 excel.Entry = entries[0];
                 File.WriteAllText(excel.FileLocation, "plain sheet");
                 // The second time the working copy is there, and the plain sheet is copied beside it.
@@ -97,7 +100,13 @@ namespace JaltaVan.Tests
                 excel.Entry = entries[0];
 
                 excel.Entry = entries[1];
-                Assert.Equal("secure sheet", File.ReadAllText(TestUi.Field<string>(TestUi.Field<object>(excel, "axFramer"), "document")));
+                Func<string> shown = () => File.ReadAllText(TestUi.Field<string>(TestUi.Field<object>(excel, "axFramer"), "document"));
+                Assert.Equal("secure sheet 1", shown());
+                // Another control loading another secure sheet leaves this one's working copy alone.
+                ((ExcelControl)form.CreateInputControl(InputType.Excel)).Entry = entries[2];
+                Assert.False(excel.Save());
+                excel.Entry = entries[1];
+                Assert.Equal("secure sheet 1", shown());
             }
         }
     }

@@ -200,7 +200,9 @@ namespace JaltaVan.Input.Excel
 				}
 				else
 				{
-					return Path.Combine( entry.Owner.journal.AutobackupContentDirectory, ProgramName + FileEx );
+					// Each entry has a folder of its own, so controls of other entries (search, delete,
+					// a new password) never write over this working copy.
+					return Path.Combine( entry.Owner.journal.AutobackupContentDirectory, FileSystem.ToValidFileName( entry.ID ), ProgramName + FileEx );
 				}
 			}
 			set
@@ -252,12 +254,13 @@ namespace JaltaVan.Input.Excel
 		public void LoadContent()
 		{
 			FileInfo file = new FileInfo( this.FileLocation );
+			Directory.CreateDirectory( Path.GetDirectoryName( this.TempLocation ) );
 			if ( file.Exists && entry.InputType == this.InputName )
 			{
                 if (entry.Secure)
                 {
                     // Extraction writes the archived file as ProgramName + FileEx into the
-                    // autobackup directory, which is the default TempLocation opened below.
+                    // entry's autobackup folder, which holds the default TempLocation opened below.
                     TempLocation = String.Empty;
                     ReadSecure(this.FileLocation, false);
                 }
@@ -552,7 +555,7 @@ namespace JaltaVan.Input.Excel
             FastZip fastZip = new FastZip();
             fastZip.Password = this.entry.Owner.journal.Password;
             // The empty filter extracts every entry in the archive.
-            fastZip.ExtractZip(file, this.entry.Owner.journal.AutobackupContentDirectory, "");
+            fastZip.ExtractZip(file, Path.GetDirectoryName(this.TempLocation), "");
         }
         #endregion
     }

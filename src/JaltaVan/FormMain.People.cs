@@ -554,7 +554,7 @@ namespace JaltaVan
                     return;
                 }
             }
-            if (!MainJournal.MonitorAttachments)
+            if (!MainJournal.MonitorAttachments || MainJournal.Attachments.GetFromPath(newFilePath) == null)
             {
                 RefreshAttachments();
             }

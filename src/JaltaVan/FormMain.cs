@@ -383,11 +383,11 @@ namespace JaltaVan
                             if (newFilePath.StartsWith(MainJournal.AttachmentDirectory))
                             {
                                 // Make sure the picture exists
-                                if (!MainJournal.MonitorAttachments)
+                                if (!MainJournal.MonitorAttachments || MainJournal.Attachments.GetFromPath(newFilePath) == null)
                                 {
-                                    // Without attachment monitoring the new copy is not yet in
-                                    // MainJournal.Attachments, so GetFromPath needs this refresh
-                                    // first.
+                                    // Without attachment monitoring, or before the monitor has
+                                    // seen it, the new copy is not yet in MainJournal.Attachments,
+                                    // so GetFromPath needs this refresh first.
                                     RefreshAttachments();
                                 }
                                 UpdatePlacePicture(MainPlace.ID, MainJournal.Attachments.GetFromPath(newFilePath).ID, true);
@@ -469,7 +469,7 @@ namespace JaltaVan
                     if (newFilePath.StartsWith(MainJournal.AttachmentDirectory))
                     {
                         // Make sure the picture exists
-                        if (!MainJournal.MonitorAttachments)
+                        if (!MainJournal.MonitorAttachments || MainJournal.Attachments.GetFromPath(newFilePath) == null)
                         {
                             RefreshAttachments();
                         }

@@ -54,7 +54,7 @@ namespace JaltaVan.Tests
         }
 
         [Fact]
-        public void PictureFromOutsideIsNotCopiedWhenItsSaveIsCancelled()
+        public void PictureFromOutsideIsCopiedIntoTheAttachmentsOnlyWhenSaved()
         {
             using (FormMain form = new FormMain())
             {
@@ -85,6 +85,12 @@ namespace JaltaVan.Tests
 
                 Assert.False(File.Exists(name));
                 Assert.Equal("picture.png", form.MainPlace.PictureID);
+
+                // Saved into the attachments while they are monitored: the copy is the picture.
+                form.MainJournal.SynchronizingObject = form;
+                form.MainJournal.MonitorAttachments = true;
+                TestUi.Answering(dialog => TestUi.Click(dialog, "Save"), () => TestUi.Call(form, "PlacePictureBox_DragDrop", form, drop));
+                Assert.Equal(name, form.MainPlace.PictureID);
             }
         }
 

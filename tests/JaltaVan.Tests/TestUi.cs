@@ -44,21 +44,28 @@ namespace JaltaVan.Tests
 
         /// <summary>
         /// Runs the action while every dialog that opens (a form other than FormMain) is passed to
-        /// the answer, once; the answer fills it in and closes it (see Click).
+        /// the answer, which fills it in and closes it (see Click). The answer comes once the dialog
+        /// has been open for half a second, and again each second while it stays open: Mono's file
+        /// dialogs miss a click, or hang, when it comes while they are still reading the folder.
         /// </summary>
         public static void Answering(Action<Form> answer, Action action)
         {
             Timer timer = new Timer();
             timer.Interval = 200;
-            System.Collections.Generic.List<Form> answered = new System.Collections.Generic.List<Form>();
+            System.Collections.Generic.Dictionary<Form, int> ticks = new System.Collections.Generic.Dictionary<Form, int>();
             timer.Tick += delegate
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    if (!(open is FormMain) && open.Visible && !answered.Contains(open))
+                    if (!(open is FormMain) && open.Visible)
                     {
-                        answered.Add(open);
-                        answer(open);
+                        int seen;
+                        ticks.TryGetValue(open, out seen);
+                        ticks[open] = seen + 1;
+                        if (seen % 5 == 2)
+                        {
+                            answer(open);
+                        }
                     }
                 }
             };

@@ -45,8 +45,8 @@ namespace JaltaVan
                 }
             }
 
-            // Update other places as needed
-            if (AttachmentStatus != StatusType.Unloaded)
+            // Update other places as needed; a place being edited does it when it is applied
+            if (AttachmentStatus != StatusType.Unloaded && !(MainPlace == place && PlaceStatus == Core.StatusType.Editing))
             {
                 // Keeps the open attachment screen showing the link from its side.
                 if (newIDs.Contains(MainAttachment.ID))
@@ -187,8 +187,8 @@ namespace JaltaVan
                 }
             }
 
-            // Update other places as needed
-            if (EntryStatus != StatusType.Unloaded)
+            // Update other places as needed; a place being edited does it when it is applied
+            if (EntryStatus != StatusType.Unloaded && !(MainPlace == place && PlaceStatus == Core.StatusType.Editing))
             {
                 if (newIDs.Contains(MainEntry.ID))
                 {

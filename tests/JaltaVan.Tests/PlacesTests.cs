@@ -32,6 +32,15 @@ namespace JaltaVan.Tests
                 Assert.Equal(new[] { quarter.ID }, Tools.Trees.GetIDs(TestUi.Field<TreeView>(form, "PlaceSubplacesTreeView").Nodes));
                 Assert.Equal(new[] { entryID }, Tools.Trees.GetIDs(TestUi.Field<TreeView>(form, "PlaceEntriesTreeView").Nodes));
                 Assert.NotNull(TestUi.Field<PictureBox>(form, "PlacePictureBox").Image);
+
+                // The open entry added to another place whose edit is cancelled stays in its place.
+                form.OpenEntry(entryID);
+                form.OpenPlace(quarter.ID);
+                TestUi.Handler(form, "PlaceEditToolStripButton_Click");
+                form.AddPlaceEntries(quarter.ID, new IDCollection { entryID });
+                TestUi.Handler(form, "PlaceCancelToolStripButton_Click");
+                Assert.Equal(town.ID, form.MainJournal.Entries.Get(entryID).PlaceID);
+                Assert.Equal(new[] { entryID }, form.MainJournal.Places.Get(town.ID).EntryIDs);
                 form.Close();
             }
         }

@@ -69,6 +69,20 @@ namespace JaltaVan.Tests
                 Assert.Equal(new Size(40, 30), loaded.Size);
                 loaded.Save(new MemoryStream(), System.Drawing.Imaging.ImageFormat.Png);
             }
+
+            // A read-only file is loaded too (root can write to any file that is not immutable).
+            File.SetAttributes(small, FileAttributes.ReadOnly);
+            System.Diagnostics.Process.Start("chattr", "+i " + small).WaitForExit();
+            try
+            {
+                Image readOnly = null;
+                TestUi.Answering(dialog => TestUi.Click(dialog, "OK"), () => readOnly = Images.GetBoundedImage(small, 300, 200));
+                Assert.NotNull(readOnly);
+            }
+            finally
+            {
+                System.Diagnostics.Process.Start("chattr", "-i " + small).WaitForExit();
+            }
         }
 
         [Fact]

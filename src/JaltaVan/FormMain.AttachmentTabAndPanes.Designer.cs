@@ -26,7 +26,7 @@ namespace JaltaVan
     {
 #if _VALIDATING_XML
 
-        private void InitializeComponentPart6()
+        private void InitializeAttachmentTabAndPanes()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
             this.label22.Location = new System.Drawing.Point(21, 136);

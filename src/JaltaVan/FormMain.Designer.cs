@@ -963,12 +963,12 @@ namespace JaltaVan
 			// 
 			this.toolStripSeparator6.Name = "toolStripSeparator6";
 			this.toolStripSeparator6.Size = new System.Drawing.Size(156, 6);
-			InitializeComponentPart2();
-			InitializeComponentPart3();
-			InitializeComponentPart4();
-			InitializeComponentPart5();
-			InitializeComponentPart6();
-			InitializeComponentPart7();
+			InitializeToolStripAndEntryTab();
+			InitializeEntryViewerAndStoryTab();
+			InitializePlaceTab();
+			InitializePersonTab();
+			InitializeAttachmentTabAndPanes();
+			InitializeStatusStripAndForm();
 		}
 	}
 }

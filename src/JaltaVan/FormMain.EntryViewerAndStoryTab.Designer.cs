@@ -10,7 +10,7 @@ using System.Windows.Forms;
 namespace JaltaVan {
 public partial class FormMain : Form {
 // Methods
-private void InitializeComponentPart3() {
+private void InitializeEntryViewerAndStoryTab() {
 ComponentResourceManager manager1 = new ComponentResourceManager(typeof(FormMain));
 this.EntryMoodTabPage.Controls.Add(this.EntryMoodsImageComboBox);
 this.EntryMoodTabPage.Controls.Add(this.buttonEntryEditMoods);

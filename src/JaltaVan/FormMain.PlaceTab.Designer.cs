@@ -4,7 +4,7 @@ namespace JaltaVan {
     
     public partial class FormMain : System.Windows.Forms.Form {
         
-        private void InitializeComponentPart4() {
+        private void InitializePlaceTab() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
             // 
             // PlaceGeneralTabPage

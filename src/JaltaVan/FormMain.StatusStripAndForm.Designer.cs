@@ -6,7 +6,7 @@ namespace JaltaVan
 {
     public partial class FormMain
     {
-        private void InitializeComponentPart7()
+        private void InitializeStatusStripAndForm()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();

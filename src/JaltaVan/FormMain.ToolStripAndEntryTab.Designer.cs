@@ -10,7 +10,7 @@ namespace JaltaVan
         /// The rest of the main menu, the main toolstrip, the navigation container with the item
         /// tabs, the Entry tab, the shared context menus and the journal node images.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeToolStripAndEntryTab()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
 
@@ -59,7 +59,8 @@ namespace JaltaVan
             this.aboutMainMenu.Text = "About";
             this.aboutMainMenu.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
 
-            // MainToolStrip (ToolStripContainerMain.TopToolStripPanel, added in Part7)
+            // MainToolStrip (ToolStripContainerMain.TopToolStripPanel, added in
+            // InitializeStatusStripAndForm)
             this.MainToolStrip.Dock = System.Windows.Forms.DockStyle.None;
             this.MainToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.JournalNewToolStripButton,
@@ -279,8 +280,9 @@ namespace JaltaVan
             this.nextViewedEntryToolStripButton.Text = "Next Viewed Entry";
             this.nextViewedEntryToolStripButton.Click += new System.EventHandler(this.nextViewedEntryToolStripButton_Click);
 
-            // NavigationContainer (ToolStripContainerMain.ContentPanel, added in Part7): the fill
-            // control first, then the splitter and the bar, which dock to the left.
+            // NavigationContainer (ToolStripContainerMain.ContentPanel, added in
+            // InitializeStatusStripAndForm): the fill control first, then the splitter and the
+            // bar, which dock to the left.
             this.NavigationContainer.Controls.Add(this.JournalItemTabControl);
             this.NavigationContainer.Controls.Add(this.SplitterMain);
             this.NavigationContainer.Controls.Add(this.NavigationBar);
@@ -647,7 +649,8 @@ namespace JaltaVan
             this.EntryStoryNextEntryLabel.Size = new System.Drawing.Size(227, 16);
             this.EntryStoryNextEntryLabel.TabIndex = 5;
 
-            // Mood page (configured in Part3): the four previous entries' moods
+            // Mood page (configured in InitializeEntryViewerAndStoryTab): the four previous
+            // entries' moods
             this.EntryMoodTabPage.Controls.Add(this.EntryMoodPrevious1PictureBox);
             this.EntryMoodTabPage.Controls.Add(this.EntryMoodPrevious1DateLabel);
             this.EntryMoodTabPage.Controls.Add(this.EntryMoodPrevious1Label);

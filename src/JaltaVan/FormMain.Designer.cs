@@ -297,7 +297,7 @@ namespace JaltaVan
 			this.ZoomFitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.fitWidthToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.fitHeightToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.ZoomInToolStripButton = new System.Windows.Forms.ToolStripButton();
+			this.ZoomOutToolStripButton = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator33 = new System.Windows.Forms.ToolStripSeparator();
 			this.PanToolStripButton = new System.Windows.Forms.ToolStripButton();
 			this.ZoomToolStripButton = new System.Windows.Forms.ToolStripButton();
@@ -410,7 +410,7 @@ namespace JaltaVan
 			this.PersonCommunicationValueColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.PersonAddressesTabPage = new System.Windows.Forms.TabPage();
 			this.PersonAddressesDataGridView = new System.Windows.Forms.DataGridView();
-			this.PersonCommunicationTypeColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.PersonAddressesTypeColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.PersonAddressesValueDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.label20 = new System.Windows.Forms.Label();
 			this.PersonEventsTabPage = new System.Windows.Forms.TabPage();

@@ -285,7 +285,7 @@ namespace JaltaVan
         private System.Windows.Forms.ToolStripMenuItem ZoomFitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem fitWidthToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem fitHeightToolStripMenuItem;
-        private System.Windows.Forms.ToolStripButton ZoomInToolStripButton;
+        private System.Windows.Forms.ToolStripButton ZoomOutToolStripButton;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator33;
         private System.Windows.Forms.ToolStripButton PanToolStripButton;
         private System.Windows.Forms.ToolStripButton ZoomToolStripButton;
@@ -398,7 +398,7 @@ namespace JaltaVan
         private System.Windows.Forms.DataGridViewTextBoxColumn PersonCommunicationValueColumn;
         private System.Windows.Forms.TabPage PersonAddressesTabPage;
         private System.Windows.Forms.DataGridView PersonAddressesDataGridView;
-        private System.Windows.Forms.DataGridViewTextBoxColumn PersonCommunicationTypeColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PersonAddressesTypeColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn PersonAddressesValueDataGridViewTextBoxColumn;
         private System.Windows.Forms.Label label20;
         private System.Windows.Forms.TabPage PersonEventsTabPage;

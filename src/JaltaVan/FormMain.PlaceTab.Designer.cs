@@ -440,7 +440,7 @@ namespace JaltaVan {
             this.CopyToolStripButton,
             this.toolStripSeparator34,
             this.ZoomInToolStripSplitButton,
-            this.ZoomInToolStripButton,
+            this.ZoomOutToolStripButton,
             this.toolStripSeparator33,
             this.PanToolStripButton,
             this.ZoomToolStripButton,
@@ -550,16 +550,16 @@ namespace JaltaVan {
             this.fitHeightToolStripMenuItem.Text = "Fit Height";
             this.fitHeightToolStripMenuItem.Click += new System.EventHandler(this.fitHeightToolStripMenuItem_Click);
             // 
-            // ZoomInToolStripButton
+            // ZoomOutToolStripButton
             // 
-            this.ZoomInToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.ZoomInToolStripButton.Image = ((System.Drawing.Image)(resources.GetObject("ZoomInToolStripButton.Image")));
-            this.ZoomInToolStripButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.ZoomInToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.ZoomInToolStripButton.Name = "ZoomInToolStripButton";
-            this.ZoomInToolStripButton.Size = new System.Drawing.Size(23, 22);
-            this.ZoomInToolStripButton.Text = "Zoom Out";
-            this.ZoomInToolStripButton.Click += new System.EventHandler(this.ZoomInToolStripButton_Click);
+            this.ZoomOutToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.ZoomOutToolStripButton.Image = ((System.Drawing.Image)(resources.GetObject("ZoomOutToolStripButton.Image")));
+            this.ZoomOutToolStripButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.ZoomOutToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.ZoomOutToolStripButton.Name = "ZoomOutToolStripButton";
+            this.ZoomOutToolStripButton.Size = new System.Drawing.Size(23, 22);
+            this.ZoomOutToolStripButton.Text = "Zoom Out";
+            this.ZoomOutToolStripButton.Click += new System.EventHandler(this.ZoomOutToolStripButton_Click);
             // 
             // toolStripSeparator33
             // 

@@ -28,10 +28,8 @@ namespace JaltaVan
             ZoomToolStripButton.Checked = false;
         }
 
-        private void ZoomInToolStripButton_Click(object sender, EventArgs e)
+        private void ZoomOutToolStripButton_Click(object sender, EventArgs e)
         {
-            // Despite the handler's name this calls ZoomOut; the split button's own click handler
-            // below is the one that zooms in.
             PlaceMediaImagePictureBox.ZoomOut();
         }
 

@@ -1,6 +1,3 @@
-#define _VALIDATING_XML
-#define _VALIDATING_XLS
-
 #region Using Directives
 
 using System;
@@ -15,7 +12,6 @@ using System.Windows.Forms;
 
 using Microsoft.Ink;
 using AxSHDocVw;
-using SandBar;
 
 #endregion
 
@@ -24,8 +20,6 @@ namespace JaltaVan
 {
     public partial class FormMain : System.Windows.Forms.Form
     {
-#if _VALIDATING_XML
-
         private void InitializeAttachmentTabAndPanes()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
@@ -1079,7 +1073,6 @@ namespace JaltaVan
             this.SearchButton.TabIndex = 8;
             this.SearchButton.Text = "Search";
         }
-        #endif
     }
 
 }

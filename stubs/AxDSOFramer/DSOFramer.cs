@@ -9,7 +9,7 @@ namespace DSOFramer
     public enum dsoFrameHookPolicy
     {
         dsoDefaultBehavior,
-        dsoFramerAlways
+        dsoSetOnFirstOpen
     }
 
     /// <summary>
@@ -18,7 +18,7 @@ namespace DSOFramer
     public enum dsoActivationPolicy
     {
         dsoDefaultBehavior,
-        dsoFramerAlways
+        dsoKeepUIActiveOnAppDeactive
     }
 
     /// <summary>

@@ -15,8 +15,8 @@ namespace JaltaVan.Input
         {
             this.axFramer.Dock = DockStyle.Fill;
             this.Controls.Add(this.axFramer);
-            this.axFramer.FrameHookPolicy = DSOFramer.dsoFrameHookPolicy.dsoFramerAlways;
-            this.axFramer.ActivationPolicy = DSOFramer.dsoActivationPolicy.dsoFramerAlways;
+            this.axFramer.FrameHookPolicy = DSOFramer.dsoFrameHookPolicy.dsoSetOnFirstOpen;
+            this.axFramer.ActivationPolicy = DSOFramer.dsoActivationPolicy.dsoKeepUIActiveOnAppDeactive;
             this.axFramer.Activate();
         }
 

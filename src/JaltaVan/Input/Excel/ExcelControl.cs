@@ -77,8 +77,8 @@ namespace JaltaVan.Input.Excel
 			InitializeComponent();
 			// The file menu starts with New, Save and Save As turned off. The Status setter later
 			// turns Save, Print and Close on only while editing.
-			axFramer.FrameHookPolicy = DSOFramer.dsoFrameHookPolicy.dsoFramerAlways;
-			axFramer.ActivationPolicy = DSOFramer.dsoActivationPolicy.dsoFramerAlways;
+			axFramer.FrameHookPolicy = DSOFramer.dsoFrameHookPolicy.dsoSetOnFirstOpen;
+			axFramer.ActivationPolicy = DSOFramer.dsoActivationPolicy.dsoKeepUIActiveOnAppDeactive;
 			axFramer.set_EnableFileCommand( DSOFramer.dsoFileCommandType.dsoFileNew, false );
 			axFramer.set_EnableFileCommand( DSOFramer.dsoFileCommandType.dsoFileSave, false );
 			axFramer.set_EnableFileCommand( DSOFramer.dsoFileCommandType.dsoFileSaveAs, false );

@@ -581,7 +581,7 @@ namespace JaltaVan
                 case "Videos":
                     try
                     {
-                        PersonMediaVideoPictureBox.Image = Images.GetBoundedImage((Image)MediaDetector.GetDescription(file.FileInfo.FullName).Snapshot, PersonMediaVideoPictureBox.Height, PersonMediaVideoPictureBox.Width);
+                        PersonMediaVideoPictureBox.Image = Images.GetBoundedImage(MediaDetector.GetDescription(file.FileInfo.FullName).Snapshot, PersonMediaVideoPictureBox.Height, PersonMediaVideoPictureBox.Width);
                     }
                     catch (Exception)
                     {

@@ -60,11 +60,8 @@ namespace JaltaVan
             if (!(MainPlace == place && PlaceStatus == Core.StatusType.Editing))
             {
                 // Save the attachments in the proper order
-                IDCollection finalIDs = newIDs;
-                // newIDs and finalIDs are the same collection, so this AddRange also modifies
-                // newIDs.
-                finalIDs.AddRange(currentIDs.ToArray());
-                place.AttachmentIDs = finalIDs;
+                newIDs.AddRange(currentIDs.ToArray());
+                place.AttachmentIDs = newIDs;
             }
 
             // Fill places media as needed
@@ -135,9 +132,8 @@ namespace JaltaVan
             if (!(MainPlace == place && PlaceStatus == Core.StatusType.Editing))
             {
                 // Save the ids in the proper order
-                IDCollection finalIDs = newIDs;
-                finalIDs.AddRange(currentIDs.ToArray());
-                place.StoryIDs = finalIDs;
+                newIDs.AddRange(currentIDs.ToArray());
+                place.StoryIDs = newIDs;
             }
         }
 
@@ -199,9 +195,8 @@ namespace JaltaVan
             if (!(MainPlace == place && PlaceStatus == Core.StatusType.Editing))
             {
                 // Save the ids in the proper order
-                IDCollection finalIDs = newIDs;
-                finalIDs.AddRange(currentIDs.ToArray());
-                place.EntryIDs = finalIDs;
+                newIDs.AddRange(currentIDs.ToArray());
+                place.EntryIDs = newIDs;
             }
         }
 
@@ -416,10 +411,7 @@ namespace JaltaVan
             {
                 if (PlaceStatus != StatusType.Unloaded)
                 {
-                    IDCollection newIDs;
-                    newIDs = MainPlace.AttachmentIDs;
-
-                    foreach (string id in newIDs)
+                    foreach (string id in MainPlace.AttachmentIDs)
                     {
                         // ReplaceNodeIn with true is used instead of Add, so an attachment already
                         // in the tree is replaced rather than added a second time.

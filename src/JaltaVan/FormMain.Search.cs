@@ -214,7 +214,7 @@ namespace JaltaVan
                 TreeNode groupNode = SearchTreeView.Nodes.Add(group.Key);
                 foreach (IJournalItem item in group.Value)
                 {
-                    groupNode.Nodes.Add(((JournalItem)item).Node);
+                    groupNode.Nodes.Add(item.Node);
                     count++;
                 }
                 groupNode.Expand();

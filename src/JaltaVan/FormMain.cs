@@ -104,7 +104,7 @@ namespace JaltaVan
                 MediaDescription description = MediaDetector.GetDescription(file.FileInfo.FullName);
 
                 PlaceMediaVideoPreviewPictureBox.Image = Images.GetBoundedImage(
-                    (Image)description.Snapshot,
+                    description.Snapshot,
                     PlaceMediaVideoPreviewPictureBox.Height,
                     PlaceMediaVideoPreviewPictureBox.Width);
             }

@@ -76,7 +76,7 @@ namespace JaltaVan.Core
         {
             get
             {
-                return new JournalNode((JournalNodeType)(int)this.ItemType, this.ID, this.Name, this);
+                return new JournalNode((JournalNodeType)this.ItemType, this.ID, this.Name, this);
             }
         }
 

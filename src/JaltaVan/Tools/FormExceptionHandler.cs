@@ -215,10 +215,9 @@ namespace JaltaVan.Tools
                 // holds.
                 try
                 {
-                    Rectangle bounds = Screen.PrimaryScreen.Bounds;
                     // Captures the primary screen only, at its full size; a 1920x1080 screen gives
                     // a 1920x1080 bitmap.
-                    image = new Bitmap(bounds.Width, Screen.PrimaryScreen.Bounds.Height, PixelFormat.Format32bppArgb);
+                    image = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height, PixelFormat.Format32bppArgb);
                     graphics = Graphics.FromImage(image);
                     graphics.CopyFromScreen(Screen.PrimaryScreen.Bounds.X, Screen.PrimaryScreen.Bounds.Y, 0, 0, Screen.PrimaryScreen.Bounds.Size, CopyPixelOperation.SourceCopy);
                     image.Save(Path.Combine(info.FullName, "screen.jpg"), ImageFormat.Jpeg);

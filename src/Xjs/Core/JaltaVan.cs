@@ -461,8 +461,7 @@ namespace Xjs.Core
         {
             get
             {
-                DateTime date = new DateTime(Convert.ToInt32(GetInnerText("DateCreated/Year")), Convert.ToInt32(GetInnerText("DateCreated/Month")), Convert.ToInt32(GetInnerText("DateCreated/Day")), Convert.ToInt32(GetInnerText("DateCreated/Hour")), Convert.ToInt32(GetInnerText("DateCreated/Minutes")), Convert.ToInt32(GetInnerText("DateCreated/Seconds")));
-                return date;
+                return new DateTime(Convert.ToInt32(GetInnerText("DateCreated/Year")), Convert.ToInt32(GetInnerText("DateCreated/Month")), Convert.ToInt32(GetInnerText("DateCreated/Day")), Convert.ToInt32(GetInnerText("DateCreated/Hour")), Convert.ToInt32(GetInnerText("DateCreated/Minutes")), Convert.ToInt32(GetInnerText("DateCreated/Seconds")));
             }
         }
 
@@ -470,8 +469,7 @@ namespace Xjs.Core
         {
             get
             {
-                DateTime date = new DateTime(Convert.ToInt32(GetInnerText("DateModified/Year")), Convert.ToInt32(GetInnerText("DateModified/Month")), Convert.ToInt32(GetInnerText("DateModified/Day")), Convert.ToInt32(GetInnerText("DateModified/Hour")), Convert.ToInt32(GetInnerText("DateModified/Minutes")), Convert.ToInt32(GetInnerText("DateModified/Seconds")));
-                return date;
+                return new DateTime(Convert.ToInt32(GetInnerText("DateModified/Year")), Convert.ToInt32(GetInnerText("DateModified/Month")), Convert.ToInt32(GetInnerText("DateModified/Day")), Convert.ToInt32(GetInnerText("DateModified/Hour")), Convert.ToInt32(GetInnerText("DateModified/Minutes")), Convert.ToInt32(GetInnerText("DateModified/Seconds")));
             }
         }
 

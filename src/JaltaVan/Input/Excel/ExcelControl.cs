@@ -113,8 +113,7 @@ namespace JaltaVan.Input.Excel
 					RegistryKey curVer = Registry.ClassesRoot.OpenSubKey( "Excel.Application\\CurVer" );
 					string value = curVer.GetValue( "" ) as string;
 					curVer.Close();
-					int versionPos = Convert.ToInt32( value.Substring( value.LastIndexOf( '.' ) + 1 ) );
-					if ( versionPos > 8 )
+					if ( Convert.ToInt32( value.Substring( value.LastIndexOf( '.' ) + 1 ) ) > 8 )
 					{
 						return true;
 					}

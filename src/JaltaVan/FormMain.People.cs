@@ -89,8 +89,8 @@ namespace JaltaVan
             person.Note = PersonNoteTextBox.Text;
             person.Status = PersonStatusCheckBox.Checked ? CompletionStatusType.Complete : CompletionStatusType.InProgress;
             person.PictureID = PersonPictureBox.Tag as string ?? string.Empty;
-            int place = PersonPlaceComboBox.SelectedIndex;
-            person.PlaceID = place > -1 && place < MainJournal.Places.Count ? MainJournal.Places[place].ID : string.Empty;
+            int index = PersonPlaceComboBox.SelectedIndex;
+            person.PlaceID = index > -1 && index < MainJournal.Places.Count ? MainJournal.Places[index].ID : string.Empty;
             SavePersonGrid(PersonCommunicationDataGridView, person.Communication);
             SavePersonGrid(PersonAddressesDataGridView, person.Addresses);
             SavePersonGrid(PersonEventsDataGridView, person.Events);

@@ -5,8 +5,8 @@ using System.Xml.Serialization;
 namespace JaltaVan.Core
 {
     /// <summary>
-    /// What the item collections share, modelled on StoryCollection: lookups, new items, removal
-    /// with every reference, search and nodes. Filters build new collections holding the same
+    /// What the item collections share: lookups, new items, removal with every reference, search
+    /// and nodes. Filters build new collections holding the same
     /// items and journal.
     /// </summary>
     [Serializable]

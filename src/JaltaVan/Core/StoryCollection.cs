@@ -128,37 +128,37 @@ namespace JaltaVan.Core
 
 		public void SwitchAllReferences( string fromId, string toId )
 		{
-			foreach ( Story e in this )
+			foreach ( Story story in this )
 			{
 				#region References
 
 				#region Entries
 				// A story whose own ID is toId keeps fromId, so no story comes to reference
 				// itself.
-				if ( e.EntryIDs.Contains( fromId ) && toId != e.ID )
+				if ( story.EntryIDs.Contains( fromId ) && toId != story.ID )
 				{
-					e.EntryIDs = e.EntryIDs.Switch( fromId, toId );
+					story.EntryIDs = story.EntryIDs.Switch( fromId, toId );
 				}
 				#endregion
 
 				#region Categories
-				if ( e.CategoryIDs.Contains( fromId ) && toId != e.ID )
+				if ( story.CategoryIDs.Contains( fromId ) && toId != story.ID )
 				{
-					e.CategoryIDs = e.CategoryIDs.Switch( fromId, toId );
+					story.CategoryIDs = story.CategoryIDs.Switch( fromId, toId );
 				}
 				#endregion
 
 				#region People
-				if ( e.PersonIDs.Contains( fromId ) && toId != e.ID )
+				if ( story.PersonIDs.Contains( fromId ) && toId != story.ID )
 				{
-					e.PersonIDs = e.PersonIDs.Switch( fromId, toId );
+					story.PersonIDs = story.PersonIDs.Switch( fromId, toId );
 				}
 				#endregion
 
 				#region Places
-				if ( e.PlaceIDs.Contains( fromId ) && toId != e.ID )
+				if ( story.PlaceIDs.Contains( fromId ) && toId != story.ID )
 				{
-					e.PlaceIDs = e.PlaceIDs.Switch( fromId, toId );
+					story.PlaceIDs = story.PlaceIDs.Switch( fromId, toId );
 				}
 				#endregion
 

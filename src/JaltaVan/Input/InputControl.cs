@@ -8,8 +8,8 @@ using JaltaVan.Tools;
 namespace JaltaVan.Input
 {
     /// <summary>
-    /// What the input controls share, following ExcelControl: the content is a file named from the
-    /// entry ID in the journal's Content folder (a .zip with the password when the entry is
+    /// What the input controls share: the content is a file named from the entry ID in the
+    /// journal's Content folder (a .zip with the password when the entry is
     /// secure), edited as a working copy in the autobackup folder and written back by Save.
     /// </summary>
     public abstract class InputControl : UserControl, InputInterface

@@ -323,9 +323,9 @@ namespace JaltaVan.Tools
             {
                 builder.Append(currentException.GetType().FullName);
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                builder.Append(exception2.Message);
+                builder.Append(exception.Message);
             }
             builder.Append(Environment.NewLine);
             builder.Append("Exception Message:     ");
@@ -333,9 +333,9 @@ namespace JaltaVan.Tools
             {
                 builder.Append(currentException.Message);
             }
-            catch (Exception exception3)
+            catch (Exception exception)
             {
-                builder.Append(exception3.Message);
+                builder.Append(exception.Message);
             }
             builder.Append(Environment.NewLine);
             builder.Append("Exception Target Site: ");
@@ -345,18 +345,18 @@ namespace JaltaVan.Tools
                 // message is then written instead.
                 builder.Append(currentException.TargetSite.Name);
             }
-            catch (Exception exception4)
+            catch (Exception exception)
             {
-                builder.Append(exception4.Message);
+                builder.Append(exception.Message);
             }
             builder.Append(Environment.NewLine);
             try
             {
                 builder.Append(currentException.StackTrace);
             }
-            catch (Exception exception5)
+            catch (Exception exception)
             {
-                builder.Append(exception5.Message);
+                builder.Append(exception.Message);
             }
             builder.Append(Environment.NewLine);
             return builder.ToString();
@@ -385,9 +385,9 @@ namespace JaltaVan.Tools
                 // not the one that threw.
                 builder.Append(Assembly.GetCallingAssembly().CodeBase);
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                builder.Append(exception2.Message);
+                builder.Append(exception.Message);
             }
             builder.Append(Environment.NewLine);
             return builder.ToString();

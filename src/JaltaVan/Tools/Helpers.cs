@@ -15,7 +15,7 @@ namespace JaltaVan.Tools
         public readonly Exception Exception;
 		private ErrorFrame[] frames;
 
-		private SQlStringInfo sqls;
+		private SqlStringInfo sqls;
 		private ArrayList extrainfo;
         public readonly DateTime DateTime = DateTime.Now;
 		public ExceptionInfo(Exception ex)
@@ -138,7 +138,7 @@ namespace JaltaVan.Tools
                 return;
             if (sqls == null)
             {
-                sqls = new SQlStringInfo();
+                sqls = new SqlStringInfo();
                 AddExtraInfo(sqls);
             }
             foreach (String query in SQL)
@@ -213,7 +213,7 @@ namespace JaltaVan.Tools
 			sb.Append(Text);
 		}
 	}
-		public class SQlStringInfo : ExtraInfo
+		public class SqlStringInfo : ExtraInfo
 		{
 			private ArrayList list=new ArrayList();
 			public void Add(string sql)

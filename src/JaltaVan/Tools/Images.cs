@@ -128,8 +128,8 @@ namespace JaltaVan.Tools {
                     // image that already fits is returned as a copy.
                     using (FileStream fs = new FileStream(location, FileMode.Open, FileAccess.Read))
                     using (Image loaded = Image.FromStream(fs)) {
-                        Image temp = GetBoundedImage(loaded, maxHeight, maxWidth);
-                        return temp == loaded ? new Bitmap(loaded) : temp;
+                        Image bounded = GetBoundedImage(loaded, maxHeight, maxWidth);
+                        return bounded == loaded ? new Bitmap(loaded) : bounded;
                     }
                 } catch (UnauthorizedAccessException) {
                     // Access errors show a dialog and give null; other exceptions propagate to the

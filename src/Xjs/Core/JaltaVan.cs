@@ -182,7 +182,7 @@ namespace Xjs.Core
         {
         }
 
-        public XmlJournalEntry(FileInfo rep, XmlJournal owner)
+        public XmlJournalEntry(FileInfo file, XmlJournal owner)
         {
             // The template is loaded first, so a missing file still leaves a well-formed empty
             // entry, with IsValid false.
@@ -196,7 +196,7 @@ namespace Xjs.Core
             {
                 Key = string.Empty;
             }
-            File = rep;
+            File = file;
             if (File.Exists)
             {
                 LoadDoc(true);

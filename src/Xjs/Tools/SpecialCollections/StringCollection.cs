@@ -34,51 +34,51 @@ namespace Xjs.Tools.SpecialCollections
 		/// <summary>
 		/// Adds a new item to the end of the collection.
 		/// </summary>
-		/// <param name="en">The item to add.</param>
-		public virtual void Add(string en)
+		/// <param name="value">The item to add.</param>
+		public virtual void Add(string value)
 		{
-			List.Add(en);
+			List.Add(value);
 		}
 
 		/// <summary>
 		/// Inserts an item into the collection.
 		/// </summary>
-		/// <param name="en">The item to insert.</param>
+		/// <param name="value">The item to insert.</param>
 		/// <param name="idx">The zero-based index at which value should be inserted.</param>
-		public virtual void Insert(string en, int idx)
+		public virtual void Insert(string value, int idx)
 		{
 			// The index must lie between zero and Count inclusive; Count appends.
-			List.Insert(idx, en);
+			List.Insert(idx, value);
 		}
 
 		/// <summary>
 		/// Removes the specified item from the collection.
 		/// </summary>
-		/// <param name="en">The item to remove.</param>
-		public virtual void Remove(string en)
+		/// <param name="value">The item to remove.</param>
+		public virtual void Remove(string value)
 		{
 			// Removes only the first matching entry, and an absent item is silently ignored rather
 			// than raising an error.
-			List.Remove(en);
+			List.Remove(value);
 		}
 
 		/// <summary>
 		/// Determines whether the collection contains a specified item.
 		/// </summary>
-		/// <param name="en">The item to locate.</param>
-		public bool Contains(string en)
+		/// <param name="value">The item to locate.</param>
+		public bool Contains(string value)
 		{
-			return(List.Contains(en));
+			return(List.Contains(value));
 		}
 
 		/// <summary>
 		/// Retrieves the index of the specified item.
 		/// </summary>
-		/// <param name="en">The item to locate.</param>
+		/// <param name="value">The item to locate.</param>
 		/// <returns>The zero-based index of the item. If the item cannot be found, -1 is returned</returns>
-		public int IndexOf(string en)
+		public int IndexOf(string value)
 		{
-			return(List.IndexOf(en));
+			return(List.IndexOf(value));
 		}
 
 		/// <summary>

@@ -154,12 +154,14 @@ namespace JaltaVan
         }
 
         /// <summary>
-        /// Makes the person's links the IDs of the tree, and each item's people list agree.
+        /// Makes the person's links the IDs of the tree (and the links to items that low security
+        /// hides), and each item's people list agree.
         /// </summary>
         private void LinkPerson<T>(IDCollection links, System.Windows.Forms.TreeView tree, List<T> items, Func<T, IDCollection> people) where T : JournalItem
         {
+            IDCollection ids = TagIDs(tree, links, (IJournalItemCollection)items);
             links.Clear();
-            links.AddRange(Trees.GetIDs(tree.Nodes));
+            links.AddRange(ids);
             items.ForEach(item => SetLink(people(item), MainPerson.ID, links.Contains(item.ID)));
         }
 
@@ -198,6 +200,10 @@ namespace JaltaVan
             PersonStatusCheckBox.Checked = person.Status == CompletionStatusType.Complete;
             PersonSecureCheckBox.Checked = person.Secure;
             SetPersonPicture(loaded ? person.PictureID : null);
+            PersonMediaPictureBox.Image = null;
+            PersonMediaVideoPictureBox.Image = null;
+            PersonImageDimensionsToolStripStatusLabel.Text = string.Empty;
+            PersonMediaPictureBox.Tag = PersonMediaVideoPictureBox.Tag = PersonMediaAudioPlayToolStripButton.Tag = null;
             FillPersonPlace();
             FillPersonGrid(PersonCommunicationDataGridView, person.Communication);
             FillPersonGrid(PersonAddressesDataGridView, person.Addresses);

@@ -83,7 +83,7 @@ namespace JaltaVan
             }
             RenameItem(story.ID, StoryTitleTextBox.Text);
 
-            IDCollection entryIDs = Trees.GetIDs(StoryEntriesTreeView.Nodes);
+            IDCollection entryIDs = TagIDs(StoryEntriesTreeView, story.EntryIDs, MainJournal.AllEntries);
             foreach (Story other in MainJournal.Stories)
             {
                 if (other != story)
@@ -94,14 +94,14 @@ namespace JaltaVan
             story.EntryIDs = entryIDs;
             story.CategoryIDs = CheckedCategoryIDs(StoryCategoriesTreeView);
 
-            story.PersonIDs = Trees.GetIDs(StoryPeopleTreeView.Nodes);
+            story.PersonIDs = TagIDs(StoryPeopleTreeView, story.PersonIDs, MainJournal.People);
             MainJournal.People.ForEach(p => SetLink(p.StoryIDs, story.ID, story.PersonIDs.Contains(p.ID)));
             if (PersonStatus == StatusType.Viewing)
             {
                 FillPersonStories();
             }
 
-            story.PlaceIDs = Trees.GetIDs(StoryPlacesTreeView.Nodes);
+            story.PlaceIDs = TagIDs(StoryPlacesTreeView, story.PlaceIDs, MainJournal.Places);
             foreach (Place place in MainJournal.Places)
             {
                 if (story.PlaceIDs.Contains(place.ID))

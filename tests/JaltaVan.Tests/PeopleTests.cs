@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using JaltaVan.Core;
@@ -47,6 +50,63 @@ namespace JaltaVan.Tests
                 Assert.Equal(entry.ID, ((JournalNode)TestUi.Field<TreeView>(form, "PersonEntriesTreeView").Nodes[0]).ID);
                 Assert.Equal(new[] { ann.ID }, form.MainJournal.Entries.Single().PersonIDs);
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void ApplyInLowSecurityKeepsLinksToHiddenItems()
+        {
+            Journal journal = Journal.Create(TestUi.NewFolder(), "People", "secret");
+            Person ann = journal.People.New;
+            journal.People.Add(ann);
+            Entry entry = journal.Entries.New;
+            entry.Secure = true;
+            journal.Entries.Add(entry);
+            entry.PersonIDs.Add(ann.ID);
+            ann.EntryIDs.Add(entry.ID);
+            journal.Save();
+
+            using (FormMain form = TestUi.ShowForm(Journal.Load(journal.Directory)))
+            {
+                form.OpenPerson(ann.ID);
+                Assert.Empty(TestUi.Field<TreeView>(form, "PersonEntriesTreeView").Nodes);
+                form.EditPerson();
+                form.SavePerson();
+                form.MainJournal.Save();
+                form.Close();
+            }
+
+            journal = Journal.Load(journal.Directory);
+            Assert.Equal(new[] { entry.ID }, journal.People.Get(ann.ID).EntryIDs);
+            Assert.Equal(new[] { ann.ID }, journal.Entries.Get(entry.ID).PersonIDs);
+        }
+
+        [Fact]
+        public void LoadingAnotherPersonEmptiesTheMediaView()
+        {
+            Journal journal = Journal.Create(TestUi.NewFolder(), "People", string.Empty);
+            using (Bitmap picture = new Bitmap(30, 30))
+            {
+                picture.Save(Path.Combine(journal.AttachmentDirectory, "anna.png"), ImageFormat.Png);
+            }
+            journal.Attachments.Refresh();
+            Person[] people = { journal.People.New, journal.People.New };
+            people.ToList().ForEach(journal.People.Add);
+            people[0].AttachmentIDs.Add(journal.Attachments.Single().ID);
+
+            using (FormMain form = TestUi.ShowForm(journal))
+            {
+                form.OpenPerson(people[0].ID);
+                TreeNode image = TestUi.Field<TreeView>(form, "PersonMediaTreeView").Nodes[0].Nodes[0];
+                TestUi.Call(form, "PersonMediaTreeView_NodeMouseDoubleClick", form, new TreeNodeMouseClickEventArgs(image, MouseButtons.Left, 2, 0, 0));
+                JaltaVan.Tools.Imaging.PictureZoomableControl view = TestUi.Field<JaltaVan.Tools.Imaging.PictureZoomableControl>(form, "PersonMediaPictureBox");
+                ToolStripStatusLabel size = TestUi.Field<ToolStripStatusLabel>(form, "PersonImageDimensionsToolStripStatusLabel");
+                Assert.Equal("30x30", size.Text);
+
+                form.OpenPerson(people[1].ID);
+                Assert.Null(view.Image);
+                Assert.Null(view.Tag);
+                Assert.Equal(string.Empty, size.Text);
             }
         }
     }

@@ -57,6 +57,53 @@ namespace JaltaVan.Tests
             }
         }
 
+        [Fact]
+        public void ApplyInLowSecurityKeepsLinksToHiddenItems()
+        {
+            Journal journal = Journal.Create(TestUi.NewFolder(), "Stories", "secret");
+            Story story = journal.Stories.New;
+            story.Name = "Otter season";
+            journal.Stories.Add(story);
+            foreach (string name in new[] { "Heron notes", "Otter plain" })
+            {
+                Entry entry = journal.Entries.New;
+                entry.Name = name;
+                entry.Secure = name == "Otter plain";
+                journal.Entries.Add(entry);
+                story.EntryIDs.Add(entry.ID);
+            }
+            Person person = journal.People.New;
+            person.Secure = true;
+            journal.People.Add(person);
+            person.StoryIDs.Add(story.ID);
+            story.PersonIDs.Add(person.ID);
+            Place place = journal.Places.New;
+            place.Secure = true;
+            journal.Places.Add(place);
+            place.StoryIDs.Add(story.ID);
+            story.PlaceIDs.Add(place.ID);
+            journal.Save();
+
+            using (FormMain form = TestUi.ShowForm(Journal.Load(journal.Directory)))
+            {
+                form.OpenStory(story.ID);
+                Assert.Single(TestUi.Field<System.Windows.Forms.TreeView>(form, "StoryEntriesTreeView").Nodes);
+                TestUi.Handler(form, "StoryEditToolStripButton_Click");
+                TestUi.Handler(form, "StoryApplyToolStripButton_Click");
+                form.MainJournal.Save();
+                form.Close();
+            }
+
+            journal = Journal.Load(journal.Directory);
+            Assert.True(journal.Unlock("secret"));
+            story = journal.Stories.Get(story.ID);
+            Assert.Equal(new[] { "Heron notes", "Otter plain" }, story.EntryIDs.Select(id => journal.Entries.Get(id).Name));
+            Assert.Equal(new[] { person.ID }, story.PersonIDs);
+            Assert.Equal(new[] { story.ID }, journal.People.Get(person.ID).StoryIDs);
+            Assert.Equal(new[] { place.ID }, story.PlaceIDs);
+            Assert.Equal(new[] { story.ID }, journal.Places.Get(place.ID).StoryIDs);
+        }
+
         private static System.Collections.Generic.IEnumerable<JournalNode> Nodes(TreeNodeCollection nodes)
         {
             return nodes.OfType<JournalNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
